@@ -1,0 +1,171 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace FlexrRayAnalyzer
+{
+    /// <summary>
+    /// Owns one TCP connection to the test device. Replies arrive on the receiver thread, and
+    /// writes go out on the sender thread.
+    /// </summary>
+    public sealed class Client : IDisposable
+    {
+
+        // Delegate for sever data received.
+        public event EventHandler<Command> DataReceived;
+
+        TcpClient _client;
+        NetworkStream _stream;
+        Receiver _receiver;
+        Sender _sender;
+        EnteringForm ef;
+        
+
+        public void SendData(byte[] data)
+        {
+            _sender.SendData(data);
+        }
+
+        /// <summary>
+        /// Connects in the constructor, so this throws if the device cannot be reached. The sender
+        /// thread starts here, but the receiver waits for StartReceiver.
+        /// </summary>
+        public Client(IPAddress ip, int port, EnteringForm eF)
+        {
+            ef = eF;
+            _client = new TcpClient(ip.ToString(), port);
+            // Disables Nagle batching so short command packets are written out at once rather than
+            // held back.
+            _client.NoDelay = true;
+            _stream = _client.GetStream();
+            _receiver = new Receiver(_stream);
+            _sender = new Sender(_stream);
+            // Wiring happens before StartReceiver, so no reply can be raised without a subscriber
+            // chain in place.
+            _receiver.DataReceived += OnDataReceived;
+        }
+
+        /// <summary>
+        /// Must be called only once, because Thread.Start throws if the thread was already started.
+        /// </summary>
+        public void StartReceiver()
+        {
+            _receiver.StartReceiver();
+        }
+
+        #region Receiver.    
+        /// <summary>
+        /// Private class receiver that hear the sever, when date received the event DataReceived is dischard.
+        /// </summary>
+        sealed class Receiver
+        {
+            NetworkStream _stream;
+            Thread _thread;
+            byte[] receiveBuffer = new byte[1024];
+            internal event EventHandler<Command> DataReceived;
+            
+
+
+            /// <summary>
+            /// The thread is created here but not started, so that subscribers can attach first.
+            /// </summary>
+            internal Receiver(NetworkStream stream)
+            {
+                _stream = stream;
+                _thread = new Thread(Run);
+            }
+
+            public void StartReceiver()
+            {
+                _thread.Start();
+            }
+
+            private void Run()
+            {
+                while (true)
+                {
+
+                    if (_stream.DataAvailable)
+                    {
+                        // The first byte of each reply is taken as the command code, and the rest
+                        // of the read becomes the payload.
+                        byte[] commandBuffer = new byte[1];
+                        _stream.Read(commandBuffer, 0, commandBuffer.Length);
+
+
+                        // Reads up to 1024 bytes, so a longer reply is split across several
+                        // events.
+                        int numberOfBytesRead = _stream.Read(receiveBuffer, 0, receiveBuffer.Length);
+                        Command cmd = new Command(numberOfBytesRead);
+                        cmd.data = receiveBuffer;
+                        cmd.command = commandBuffer[0];
+
+                        // notify event
+                        DataReceived(this, cmd);
+                    }
+                }
+            }
+        }
+        #endregion
+
+        #region Sender
+        /// <summary>
+        /// Private class used by client to send data to the server,
+        /// </summary>
+        sealed class Sender
+        {
+            NetworkStream _stream;
+            Thread _thread;
+            byte[] transmitBuffer;
+            bool newData;
+
+            /// <summary>
+            /// Only the latest buffer is kept. A second call before the sender thread writes
+            /// replaces the first.
+            /// </summary>
+            internal void SendData(byte[] data)
+            {
+                transmitBuffer = data;
+                newData = true;
+            }
+
+            internal Sender(NetworkStream stream)
+            {
+
+                newData = false;
+                _stream = stream;
+                _thread = new Thread(Run);
+                _thread.Start();
+                
+            }
+
+            private void Run()
+            {
+                while(true)
+                {
+                    if(newData)
+                    {
+                        _stream.Write(transmitBuffer, 0, transmitBuffer.Length);
+                        newData = false;
+                    }
+                }
+            }
+        }
+        #endregion
+
+        public void Dispose()
+        {
+            _client.Close();
+        }
+        /// <summary>
+        /// Re-raises the event with the Client as sender. Copying the handler first avoids a race
+        /// with unsubscription.
+        /// </summary>
+        void OnDataReceived(object sender, Command e)
+        {
+            var handler = DataReceived;
+            if (null != handler) handler(this, e);
+        }
+    }
+}
