@@ -74,6 +74,7 @@ namespace FlexrRayAnalyzer
             {
                 _stream = stream;
                 _thread = new Thread(Run);
+                _thread.IsBackground = true;
             }
 
             public void StartReceiver()
@@ -98,7 +99,7 @@ namespace FlexrRayAnalyzer
                         // events.
                         int numberOfBytesRead = _stream.Read(receiveBuffer, 0, receiveBuffer.Length);
                         Command cmd = new Command(numberOfBytesRead);
-                        cmd.data = receiveBuffer;
+                        Array.Copy(receiveBuffer, cmd.data, numberOfBytesRead);
                         cmd.command = commandBuffer[0];
 
                         // notify event
@@ -136,6 +137,7 @@ namespace FlexrRayAnalyzer
                 newData = false;
                 _stream = stream;
                 _thread = new Thread(Run);
+                _thread.IsBackground = true;
                 _thread.Start();
                 
             }

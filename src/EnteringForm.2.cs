@@ -699,10 +699,7 @@ namespace FlexrRayAnalyzer
                                             {
                                                 if (int.TryParse(node.InnerText, out baseCycle) == false)
                                                 {
-                                                    // The two error texts look swapped: this one is for
-                                                    // BASE-CYCLE but mentions Cycle Period, and the
-                                                    // CYCLE-REPETITION check below mentions Base Cycle.
-                                                    ePE = new FibexParseException("Error while parsing Frame Cycle Period");
+                                                    ePE = new FibexParseException("Error while parsing Frame Base Cycle");
                                                     throw ePE;
                                                 }
                                             }
@@ -721,7 +718,7 @@ namespace FlexrRayAnalyzer
                                             {
                                                 if (int.TryParse(node.InnerText, out cyclePeriod) == false)
                                                 {
-                                                    ePE = new FibexParseException("Error while parsing Frame Base Cycle");
+                                                    ePE = new FibexParseException("Error while parsing Frame Cycle Period");
                                                     throw ePE;
                                                 }
                                             }

@@ -408,7 +408,9 @@ namespace FlexrRayAnalyzer
                 // Check test node tree name
                 if(treeViewTests.SelectedNode.Name.Equals("WakeUpSymbolTest"))
                 {
-
+                    updateTestConsoleThread = new System.Threading.Thread(startUpdateTestConsoleThread);
+                    updateTestConsoleThread.Start();
+                    new System.Threading.Thread(startStatusStripUpdateThread).Start();
                 }
 
             }

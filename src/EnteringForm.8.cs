@@ -708,15 +708,12 @@ namespace FlexrRayAnalyzer
         private static string ByteArrayToHexViaLookup32(byte[] bytes, int offset)
         {
             uint[] lookup32 = _lookup32;
-            // The output is sized for the whole array and each byte is written at 2 * i, so bytes
-            // before offset leave their slots as '\0' characters in the returned string rather
-            // than shortening it.
-            char[] result = new char[bytes.Length * 2];
+            char[] result = new char[(bytes.Length - offset) * 2];
             for (int i = offset; i < bytes.Length; i++)
             {
                 uint val = lookup32[bytes[i]];
-                result[2 * i] = (char)val;
-                result[2 * i + 1] = (char)(val >> 16);
+                result[2 * (i - offset)] = (char)val;
+                result[2 * (i - offset) + 1] = (char)(val >> 16);
             }
             return new string(result);
         }

@@ -522,10 +522,9 @@ namespace FlexrRayAnalyzer
                         // shifted left by 11. For example, ID 5 with size 8 gives 5 | (8 << 11) =
                         // 16389. An ID wider than 11 bits would overlap the size.
                         data |= dataSize << 11; // Data frame data size
-                        // The interface byte is the index of the frame name in the status form's
-                        // selector, so statusForm must be open. FindString returns -1 when there
-                        // is no match, and Convert.ToByte throws on -1.
-                        byte fpgaInterface = Convert.ToByte(statusForm.comboBoxFPGASelection.FindString(transmitRow.Cells[0].Value.ToString()));
+                        // The interface byte is the index of the frame's source controller
+                        // (column 1) in the status form's selector, so statusForm must be open.
+                        byte fpgaInterface = Convert.ToByte(statusForm.comboBoxFPGASelection.FindString(transmitRow.Cells[1].Value.ToString()));
                         // Frame layout: byte 0 is the command, byte 1 is the interface, bytes 2-5
                         // are the big-endian word, and the payload starts at byte 6. Payload bytes
                         // not covered by the hex text stay zero.

@@ -58,8 +58,8 @@ namespace FlexrRayAnalyzer
             // the fields are assigned. Anything it touches at startup may still be null at that
             // point.
             MonitoringThread = new Thread(monitoringThread); // Creat thread for monitoring of data
-            // The thread is not marked as background here, so it can keep the process alive after
-            // the form closes.
+            // A background thread, so it does not keep the process alive after the form closes.
+            MonitoringThread.IsBackground = true;
             MonitoringThread.Start(); // Start thread
             slotIdToECUMapping = new Dictionary<int, string>();
             // The stopwatch was created just above, so it is never running here and this always
@@ -116,7 +116,7 @@ namespace FlexrRayAnalyzer
                         {FPGA_COLDSTART, "FPGA_COLDSTART"},
                         {FPGA_JOIN, "FPGA_JOIN"},
                         {FPGA_HALT, "FPGA_HALT"},
-                        {0x14, "PGA_RUN_TEST"},
+                        {0x14, "FPGA_RUN_TEST"},
                         {AVAILABLE_TASKS_REQUEST, "AVAILABLE_TASKS_REQUEST"},
                         {RUN_TASK, "RUN_TASK"},
                         {SUSPEND_TASK, "SUSPEND_TASK"},

@@ -483,9 +483,9 @@ namespace FlexrRayAnalyzer
                                         // status.
                                         byte slotState = (byte)(arg.data[0] & 0x3F); // get the slot status bits directly, host knows the protocol
 
-                                        // Bits 16 to 18 of the slot id come from the second
-                                        // element shifted up by 8, and the low part from data[1].
-                                        int recordSlotId = (((arg.data[2] & 0x70000) << 8) | arg.data[1]); // bits 0-15 in data[1], 16-18 in data[2]
+                                        // Bits 8 to 10 of the slot id are the low three bits
+                                        // of data[2], and the low part comes from data[1].
+                                        int recordSlotId = (((arg.data[2] & 0x07) << 8) | arg.data[1]); // bits 0-7 in data[1], 8-10 in data[2]
 
                                         // calculate channel, will be value A, B or A or B for the rare case:
                                         string channel;
@@ -549,7 +549,7 @@ namespace FlexrRayAnalyzer
 
                                         byte slotState = (byte)(arg.data[0] & 0x3F); // get the slot status bits directly, host knows the protocol
 
-                                        int recordSlotId = (((arg.data[2] & 0x70000) << 8) | arg.data[1]); // bits 0-15 in data[1], 16-18 in data[2]
+                                        int recordSlotId = (((arg.data[2] & 0x07) << 8) | arg.data[1]); // bits 0-7 in data[1], 8-10 in data[2]
 
                                         // calculate channel, will be value A, B or A or B for the rare case:
                                         string channel;

@@ -166,18 +166,18 @@ namespace FlexrRayAnalyzer
                                 uint pdListenTimeout = Convert.ToUInt32(fpgaConfigurations.GetInt32(3));
                                 uint pdCASRxLowMax = Convert.ToUInt32(fpgaConfigurations.GetInt32(4));
                                 uint pWakeupPattern = Convert.ToUInt32(fpgaConfigurations.GetInt32(5));
-                                uint pMicroInitialOffsetB = Convert.ToUInt32(fpgaConfigurations.GetInt32(6));
-                                uint pMicroInitialOffsetAStatic = Convert.ToUInt32(fpgaConfigurations.GetInt32(7));
+                                uint pMicroInitialOffsetB = Convert.ToUInt32(fpgaConfigurations.GetInt32(7));
+                                uint pMicroInitialOffsetAStatic = Convert.ToUInt32(fpgaConfigurations.GetInt32(6));
                                 uint pMacroInitialOffsetA = Convert.ToUInt32(fpgaConfigurations.GetInt32(8));
                                 uint pMacroInitialOffsetB = Convert.ToUInt32(fpgaConfigurations.GetInt32(9));
                                 uint pOffsetCorrectionOut = Convert.ToUInt32(fpgaConfigurations.GetInt32(10));
                                 uint pRateCorrectionOut = Convert.ToUInt32(fpgaConfigurations.GetInt32(11));
-                                uint pExternRateCorrection = Convert.ToUInt32(fpgaConfigurations.GetInt32(12));
-                                uint pExternOffsetCorrection = Convert.ToUInt32(fpgaConfigurations.GetInt32(13));
+                                uint pExternRateCorrection = Convert.ToUInt32(fpgaConfigurations.GetInt32(13));
+                                uint pExternOffsetCorrection = Convert.ToUInt32(fpgaConfigurations.GetInt32(12));
                                 uint pClusterDriftDamping = Convert.ToUInt32(fpgaConfigurations.GetInt32(14));
-                                uint pdMaxDrift = Convert.ToUInt32(fpgaConfigurations.GetInt32(15));
-                                uint pDecodingCorrection = Convert.ToUInt32(fpgaConfigurations.GetInt32(16));
-                                uint pdAcceptedStartupRange = Convert.ToUInt32(fpgaConfigurations.GetInt32(17));
+                                uint pdMaxDrift = Convert.ToUInt32(fpgaConfigurations.GetInt32(17));
+                                uint pDecodingCorrection = Convert.ToUInt32(fpgaConfigurations.GetInt32(15));
+                                uint pdAcceptedStartupRange = Convert.ToUInt32(fpgaConfigurations.GetInt32(16));
                                 uint pDelayCompensationA = Convert.ToUInt32(fpgaConfigurations.GetInt32(18));
                                 uint pDelayCompensationB = Convert.ToUInt32(fpgaConfigurations.GetInt32(19));
 
