@@ -72,7 +72,7 @@ namespace FlexrRayAnalyzer.Tests
             var dialog = WaitForWindow(f => f.GetType().Name == "DialogForm", "a file dialog");
             Run(() =>
             {
-                dialog.Controls.OfType<ComboBox>().First().Text = path;
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 dialog.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             });
         }
