@@ -24,8 +24,10 @@ namespace FlexrRayAnalyzer
         private void dataGridViewTransmitFrames_SelectionChanged(object sender, EventArgs e)
         {
             buttonEditorDelete.Enabled = true;
-            // With no rows there is nothing to edit, so both panels are hidden.
-            if (dataGridViewTransmitFrames.RowCount == 0)
+            // With no rows, or while a row is still being added (Mono raises this before the new
+            // row's current cell and values are set), there is nothing to edit, so both panels
+            // are hidden.
+            if (dataGridViewTransmitFrames.RowCount == 0 || dataGridViewTransmitFrames.CurrentRow == null || dataGridViewTransmitFrames.CurrentRow.Cells[1].Value == null)
             {
                 panelEditorMCU.Visible = false;
                 panelEditorFPGA.Visible = false;
