@@ -172,7 +172,7 @@ namespace FlexrRayAnalyzer.Tests
         {
             get
             {
-                var d = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+                var d = new DirectoryInfo(Path.GetDirectoryName(typeof(StandIns).Assembly.Location));
                 while (!Directory.Exists(Path.Combine(d.FullName, "stubs"))) d = d.Parent;
                 return d.FullName;
             }
