@@ -144,12 +144,12 @@ namespace FlexrRayAnalyzer
                                 switch (arg.command)
                                 {
                                     case (byte)device_2_host_commands.FIBEX_SENDING_SUCCESS:
-                                        fibexSendNext.Set();
                                         designFail = false;
+                                        fibexSendNext.Set();
                                         break;
                                     case (byte)device_2_host_commands.FIBEX_SENDING_FAIL:
-                                        fibexSendNext.Set();
                                         designFail = true;
+                                        fibexSendNext.Set();
                                         break;
                                     case (byte)device_2_host_commands.NUMBER_OF_FPGA_CONTROLLERS:
                                         int numFPGAcontrollers = arg.data[0];
@@ -321,12 +321,12 @@ namespace FlexrRayAnalyzer
 
                                         break;
                                     case (byte)device_2_host_commands.FIBEX_SENDING_SUCCESS:
-                                        fibexSendNext.Set();
                                         designFail = false;
+                                        fibexSendNext.Set();
                                         break;
                                     case (byte)device_2_host_commands.FIBEX_SENDING_FAIL:
-                                        fibexSendNext.Set();
                                         designFail = true;
+                                        fibexSendNext.Set();
                                         break;
                                     case (byte)device_2_host_commands.NUMBER_OF_FPGA_CONTROLLERS:
                                         int numFPGAcontrollers = arg.data[0];
