@@ -238,7 +238,7 @@ namespace FlexrRayAnalyzer.Tests
 
         // ---- driving the window ----
 
-        static App Loaded()
+        internal static App Loaded()
         {
             var app = new App();
             var r = app.MenuBegin("loadFibexToolStripMenuItem");
@@ -248,7 +248,7 @@ namespace FlexrRayAnalyzer.Tests
         }
 
         /// <summary>What the board's NUMBER_OF_FPGAS_IN_SYSTEM reply does (EnteringFormComm.cs): two unmapped FPGA controllers.</summary>
-        static void FpgaControllers(App app)
+        internal static void FpgaControllers(App app)
         {
             Rows("UPDATE FPGAs SET ECUMapping = 0"); // the stored mapping would otherwise be preselected silently
             app.Set("previousECUFPGAIndex", new List<int> { 0, 0 });
@@ -257,20 +257,20 @@ namespace FlexrRayAnalyzer.Tests
             app.Call("addFpgaControllerNode", "FPGA_Controller2");
         }
 
-        static void Select(App app, string group, int index)
+        internal static void Select(App app, string group, int index)
         {
             var tree = app.Get<TreeView>("treeView1");
             Ui.Run(() => { tree.SelectedNode = tree.Nodes[group].Nodes[index]; });
         }
 
-        static void SelectRow(App app, int row)
+        internal static void SelectRow(App app, int row)
         {
             var grid = app.Get<DataGridView>("dataGridViewTransmitFrames");
             Ui.Run(() => { grid.CurrentCell = grid.Rows[row].Cells[0]; });
         }
 
         /// <summary>A user focusing a control, changing it and moving on.</summary>
-        static void Use<T>(App app, string name, Action<T> change) where T : Control
+        internal static void Use<T>(App app, string name, Action<T> change) where T : Control
         {
             var c = app.Get<T>(name);
             Ui.Raise(c, "OnEnter");
@@ -279,7 +279,7 @@ namespace FlexrRayAnalyzer.Tests
             Ui.Raise(c, "OnValidated");
         }
 
-        static void Choose(App app, string combo, int index) { Use<ComboBox>(app, combo, c => c.SelectedIndex = index); }
+        internal static void Choose(App app, string combo, int index) { Use<ComboBox>(app, combo, c => c.SelectedIndex = index); }
 
         /// <summary>Types text that the box refuses; returns the warning after answering it.</summary>
         static string TypeRejected(App app, string name, string text)
@@ -296,7 +296,7 @@ namespace FlexrRayAnalyzer.Tests
 
         // ---- reading the window and the database ----
 
-        static string Text(App app, string name) { var c = app.Get<Control>(name); return Ui.Run(() => c.Text); }
+        internal static string Text(App app, string name) { var c = app.Get<Control>(name); return Ui.Run(() => c.Text); }
 
         static string Boxes(App app, string prefix, params string[] fields) { return string.Join("|", fields.Select(f => Text(app, prefix + f))); }
 
@@ -306,13 +306,13 @@ namespace FlexrRayAnalyzer.Tests
             return Ui.Run(() => tree.Nodes[group].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
         }
 
-        static string[] Grid(App app, string name, int columns)
+        internal static string[] Grid(App app, string name, int columns)
         {
             var grid = app.Get<DataGridView>(name);
             return Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", Enumerable.Range(0, columns).Select(i => r.Cells[i].Value))).ToArray());
         }
 
-        static List<string> Rows(string sql)
+        internal static List<string> Rows(string sql)
         {
             var rows = new List<string>();
             using (var con = new SqlConnection(Properties.Settings.Default.FlexRayDBConnectionString))

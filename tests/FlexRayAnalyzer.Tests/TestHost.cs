@@ -133,6 +133,31 @@ namespace FlexrRayAnalyzer.Tests
             Ui.Raise(c, "OnValidated");
         }
 
+        /// <summary>Sets the target through "Config Target IP", typing into the dialog as a user does.</summary>
+        public void Target(string ip, int port)
+        {
+            var r = MenuBegin("configTargetIPToolStripMenuItem");
+            var dialog = Ui.WaitForWindow(f => f is IPAddressForm, "the target dialog");
+            Ui.Run(() =>
+            {
+                dialog.Controls.Find("textBoxIP", true)[0].Text = ip;
+                dialog.Controls.Find("textBoxPort", true)[0].Text = port.ToString();
+                ((Button)dialog.Controls.Find("buttonOK", true)[0]).PerformClick();
+            });
+            Ui.End(r);
+        }
+
+        /// <summary>Points the program at the board stand-in, connects and waits until it is paired.</summary>
+        public void Connect()
+        {
+            StandIns.Board();
+            Target("127.0.0.1", StandIns.BoardPort);
+            Menu("connectToolStripMenuItem");
+            var status = Get<ToolStripStatusLabel>("toolStripStatusLabelMCUStatus");
+            var configure = Get<ToolStripMenuItem>("mcuConfigureFlexrayControllerToolStripMenuItem");
+            Ui.WaitFor(() => status.Text == "Online" && configure.Enabled, "pairing with the board stand-in");
+        }
+
         public void Dispose()
         {
             Stop(Get<Thread>("MonitoringThread"));
