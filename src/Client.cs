@@ -119,7 +119,7 @@ namespace FlexrRayAnalyzer
             NetworkStream _stream;
             Thread _thread;
             byte[] transmitBuffer;
-            bool newData;
+            volatile bool newData;
 
             /// <summary>
             /// Only the latest buffer is kept. A second call before the sender thread writes
@@ -148,8 +148,10 @@ namespace FlexrRayAnalyzer
                 {
                     if(newData)
                     {
-                        _stream.Write(transmitBuffer, 0, transmitBuffer.Length);
+                        // Cleared before the write, so a send made while the write runs (e.g.
+                        // the next message in reply to this one) is not lost.
                         newData = false;
+                        _stream.Write(transmitBuffer, 0, transmitBuffer.Length);
                     }
                 }
             }
