@@ -300,7 +300,7 @@ namespace FlexrRayAnalyzer.Tests
 
         static string Boxes(App app, string prefix, params string[] fields) { return string.Join("|", fields.Select(f => Text(app, prefix + f))); }
 
-        static string[] Nodes(App app, string group)
+        internal static string[] Nodes(App app, string group)
         {
             var tree = app.Get<TreeView>("treeView1");
             return Ui.Run(() => tree.Nodes[group].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
