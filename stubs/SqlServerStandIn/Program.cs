@@ -149,7 +149,7 @@ public static class Program
             rows.Add(values);
         }
 
-        // Column kinds: 'i' INT (INTN 4), 'l' BIGINT (INTN 8), 'f' FLOAT (FLTN 8), 's' NVARCHAR.
+        // Column kinds: 'i' INT (INTN 4), 'l' BIGINT (INTN 8), 's' NVARCHAR (the schema's only types).
         var kinds = new char[n];
         for (int i = 0; i < n; i++)
         {
@@ -157,7 +157,6 @@ public static class Program
             if (d.Contains("BIGINT")) kinds[i] = 'l';
             else if (d.Contains("INT"))
                 kinds[i] = rows.Any(r => r[i] is long v && (v < int.MinValue || v > int.MaxValue)) ? 'l' : 'i';
-            else if (d.Contains("REAL") || d.Contains("FLOA") || d.Contains("DOUB")) kinds[i] = 'f';
             else kinds[i] = 's';
         }
         // Convert every value before anything is written, so a bad value ends in a clean ERROR token.
@@ -167,7 +166,6 @@ public static class Program
                 {
                     'i' => Convert.ToInt32(r[i], CultureInfo.InvariantCulture),
                     'l' => Convert.ToInt64(r[i], CultureInfo.InvariantCulture),
-                    'f' => Convert.ToDouble(r[i], CultureInfo.InvariantCulture),
                     _ => r[i] is byte[] b ? Convert.ToHexString(b) : Convert.ToString(r[i], CultureInfo.InvariantCulture),
                 };
 
@@ -376,47 +374,30 @@ sealed class PayloadReader
     public byte[] Bytes(int n) { if (n < 0 || pos + n > b.Length) throw new IndexOutOfRangeException(); var v = b.AsSpan(pos, n).ToArray(); pos += n; return v; }
     public string Text(int byteCount, Encoding e) => e.GetString(Bytes(byteCount));
 
-    // One RPC parameter value: TYPE_INFO followed by the data. Returns long, double, string or null.
+    // One RPC parameter value: TYPE_INFO followed by the data. SqlClient sends SqlDbType.Int and BigInt
+    // as INTN and NVarChar as NVARCHAR, the only types the program uses. Returns long, string or null.
     public object ParamValue()
     {
         byte type = U8();
         switch (type)
         {
-            case 0x26: case 0x68: case 0x6D:                    // INTN, BITN, FLTN: max length, then length + data
+            case 0x26:                                          // INTN: max length, then length + data
+            {
                 U8();
                 int len = U8();
-                return len == 0 ? null : Fixed(type == 0x6D ? 'f' : 'i', len);
-            case 0x30: return (long)U8();                       // INT1
-            case 0x32: return (long)U8();                       // BIT
-            case 0x34: return Fixed('i', 2);                    // INT2
-            case 0x38: return Fixed('i', 4);                    // INT4
-            case 0x7F: return Fixed('i', 8);                    // INT8
-            case 0x3B: return Fixed('f', 4);                    // REAL
-            case 0x3E: return Fixed('f', 8);                    // FLOAT
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF:         // NVARCHAR, NCHAR, VARCHAR, CHAR
+                byte[] d = Bytes(len);
+                return len switch { 0 => null, 4 => (long)BitConverter.ToInt32(d, 0), _ => BitConverter.ToInt64(d, 0) };
+            }
+            case 0xE7:                                          // NVARCHAR
             {
                 int max = U16();
                 Bytes(5);                                       // collation
                 byte[] data = max == 0xFFFF ? Plp() : ShortData();
-                return data == null ? null : Decode(type, data);
-            }
-            case 0x63: case 0x23:                               // NTEXT, TEXT
-            {
-                I32();
-                Bytes(5);
-                int n = I32();
-                return n < 0 ? null : Decode(type, Bytes(n));
+                return data == null ? null : Encoding.Unicode.GetString(data);
             }
             default:
                 throw new NotSupportedException($"parameter type 0x{type:X2} is not supported by the stand-in");
         }
-    }
-
-    object Fixed(char kind, int len)
-    {
-        byte[] d = Bytes(len);
-        if (kind == 'f') return len == 4 ? BitConverter.ToSingle(d, 0) : BitConverter.ToDouble(d, 0);
-        return len switch { 1 => (long)d[0], 2 => (long)BitConverter.ToInt16(d, 0), 4 => (long)BitConverter.ToInt32(d, 0), _ => BitConverter.ToInt64(d, 0) };
     }
 
     byte[] ShortData() { int n = U16(); return n == 0xFFFF ? null : Bytes(n); }
@@ -430,9 +411,6 @@ sealed class PayloadReader
         for (int n = I32(); n != 0; n = I32()) ms.Write(Bytes(n));
         return ms.ToArray();
     }
-
-    static string Decode(byte type, byte[] data) =>
-        (type == 0xE7 || type == 0xEF || type == 0x63 ? Encoding.Unicode : Encoding.Latin1).GetString(data);
 }
 
 // Builds the token stream of a reply (little-endian).
@@ -512,7 +490,6 @@ sealed class TokenWriter
             {
                 case 'i': B(0x26); B(4); break;
                 case 'l': B(0x26); B(8); break;
-                case 'f': B(0x6D); B(8); break;
                 default: B(0xE7); U16(8000); Raw(Collation); break;
             }
             string name = names[i].Length > 128 ? names[i].Substring(0, 128) : names[i];
@@ -530,7 +507,6 @@ sealed class TokenWriter
             {
                 case 'i': if (v == null) B(0); else { B(4); I32((int)v); } break;
                 case 'l': if (v == null) B(0); else { B(8); I64((long)v); } break;
-                case 'f': if (v == null) B(0); else { B(8); Raw(BitConverter.GetBytes((double)v)); } break;
                 default:
                     if (v == null) { U16(0xFFFF); break; }
                     byte[] text = Encoding.Unicode.GetBytes((string)v);
