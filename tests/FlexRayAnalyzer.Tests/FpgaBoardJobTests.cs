@@ -73,12 +73,7 @@ namespace FlexrRayAnalyzer.Tests
                 Choose(app, "comboBoxFPGAFrameSelection", 1);
                 Assert.Equal("16", Text(app, "labelFPGADataLength"));
 
-                var data = app.Get<TextBox>("textBoxFPGADataMonitoring");
-                Ui.Raise(data, "OnEnter");
-                Ui.Run(() => { data.Text = new string('A', 34); });
-                var r = Ui.Begin(() => Ui.Raise(data, "OnValidated"));
-                Assert.Contains("The data is longer than the defined payload length!", Ui.AnswerMessageBox());
-                Ui.End(r);
+                Assert.Contains("The data is longer than the defined payload length!", app.TypeAnswered("textBoxFPGADataMonitoring", new string('A', 34)));
                 Assert.Equal("", Text(app, "textBoxFPGADataMonitoring"));
 
                 app.Type("textBoxFPGADataMonitoring", "DEADBEEF0102");

@@ -27,10 +27,7 @@ namespace FlexrRayAnalyzer.Tests
                 var config = app.Get<Configuration>("config");
                 Assert.Equal("127.0.0.2:40123", config.targetIP + ":" + config.targetPort);
 
-                var r = app.MenuBegin("configTargetIPToolStripMenuItem");
-                var dialog = Ui.WaitForWindow(f => f is IPAddressForm, "the target dialog");
-                Ui.Run(() => { dialog.Controls.Find("textBoxPort", true)[0].Text = "1"; ((Button)dialog.Controls.Find("buttonCancel", true)[0]).PerformClick(); });
-                Ui.End(r);
+                app.Target("127.0.0.3", 1, "buttonCancel");
                 Assert.Equal("127.0.0.2:40123", config.targetIP + ":" + config.targetPort);
             }
         }
@@ -101,9 +98,9 @@ namespace FlexrRayAnalyzer.Tests
                     Start(app);
                     var data = app.Get<TextBox>("textBoxMCUDataMonitoring");
                     Assert.Equal("8", Text(app, "labelMCUDataLength"));
-                    Assert.Contains("longer than the defined payload length", TypeAnswered(app, "textBoxMCUDataMonitoring", "0102030405060708090A"));
+                    Assert.Contains("longer than the defined payload length", app.TypeAnswered("textBoxMCUDataMonitoring", "0102030405060708090A"));
                     Assert.Equal("", Ui.Run(() => data.Text));
-                    Assert.Contains("non-hexadecimal", TypeAnswered(app, "textBoxMCUDataMonitoring", "0A0B0C0G"));
+                    Assert.Contains("non-hexadecimal", app.TypeAnswered("textBoxMCUDataMonitoring", "0A0B0C0G"));
 
                     int mark = StandIns.BoardMark;
                     app.Type("textBoxMCUDataMonitoring", "0A0B0C0D");
@@ -194,18 +191,6 @@ namespace FlexrRayAnalyzer.Tests
             var panel = app.Get<Panel>("panelMCUData");
             app.Menu("mCUColdstartToolStripMenuItem");
             Ui.WaitFor(() => app.State == "MCU_FR_ACTIVE" && panel.Enabled, "the MCU start-up");
-        }
-
-        /// <summary>Types text whose validation shows a message box; returns the box's text after answering it.</summary>
-        static string TypeAnswered(App app, string name, string text)
-        {
-            var c = app.Get<Control>(name);
-            Ui.Raise(c, "OnEnter");
-            Ui.Run(() => { c.Text = text; });
-            var r = Ui.Begin(() => Ui.Raise(c, "OnValidated"));
-            string box = Ui.AnswerMessageBox();
-            Ui.End(r);
-            return box;
         }
 
         /// <summary>The big-endian words after the command byte of a logged "RX ..." line.</summary>

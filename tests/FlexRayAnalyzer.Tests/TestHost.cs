@@ -133,8 +133,20 @@ namespace FlexrRayAnalyzer.Tests
             Ui.Raise(c, "OnValidated");
         }
 
-        /// <summary>Sets the target through "Config Target IP", typing into the dialog as a user does.</summary>
-        public void Target(string ip, int port)
+        /// <summary>Types text whose validation shows a message box; returns the box's text after answering it.</summary>
+        public string TypeAnswered(string control, string text)
+        {
+            var c = Get<Control>(control);
+            Ui.Raise(c, "OnEnter");
+            Ui.Run(() => { c.Text = text; });
+            var r = Ui.Begin(() => Ui.Raise(c, "OnValidated"));
+            string box = Ui.AnswerMessageBox();
+            Ui.End(r);
+            return box;
+        }
+
+        /// <summary>Fills in "Config Target IP" as a user does and closes it with the given button.</summary>
+        public void Target(string ip, int port, string button = "buttonOK")
         {
             var r = MenuBegin("configTargetIPToolStripMenuItem");
             var dialog = Ui.WaitForWindow(f => f is IPAddressForm, "the target dialog");
@@ -142,7 +154,7 @@ namespace FlexrRayAnalyzer.Tests
             {
                 dialog.Controls.Find("textBoxIP", true)[0].Text = ip;
                 dialog.Controls.Find("textBoxPort", true)[0].Text = port.ToString();
-                ((Button)dialog.Controls.Find("buttonOK", true)[0]).PerformClick();
+                ((Button)dialog.Controls.Find(button, true)[0]).PerformClick();
             });
             Ui.End(r);
         }
