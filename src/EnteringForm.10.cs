@@ -125,7 +125,7 @@ namespace FlexrRayAnalyzer
             /// <summary>
             /// This is true only while a file is loaded and pairing is still in progress or
             /// complete. It is false from MCU_FR_CONFIGURED onward, even though a file was loaded
-            /// to get there.
+            /// to get there, until halt or freeze falls back to PAIRED_AND_FIBEX_LOADED.
             /// </summary>
             public bool FibexLoaded()
             {
@@ -168,10 +168,10 @@ namespace FlexrRayAnalyzer
             /// </summary>
             private void McuStartupFail() { State = States.WAKEUP_POSSIBLE; }
             /// <summary>
-            /// Halt or freeze falls back to MCU_FR_CONFIGURED rather than IDLE, so slots and frames
-            /// must be defined again before the next start.
+            /// Halt or freeze falls back to PAIRED_AND_FIBEX_LOADED rather than IDLE, so the
+            /// controller, slots and frames are configured again before the next start.
             /// </summary>
-            private void McuFrHaltOrFreeze() { State = States.MCU_FR_CONFIGURED; }
+            private void McuFrHaltOrFreeze() { State = States.PAIRED_AND_FIBEX_LOADED; }
         }
         #endregion
     }

@@ -353,8 +353,10 @@ namespace FlexrRayAnalyzer
                                         //This is a start of a send, so the first one is sent and then the remaining are picked up in the receive
                                         rowCount = dataGridViewTransmitFrames.RowCount;
                                         rowToSend = 0;
+                                        // Only MCU rows are sent, so the rows of other controllers are passed over.
+                                        while (rowToSend < rowCount && !dataGridViewTransmitFrames.Rows[rowToSend].Cells[1].Value.ToString().Equals("MCU")) rowToSend++;
                                         stateMachine.ProcessEvent(StateMachine.Events.mcuSlotDefConfRec);
-                                        if (rowCount > 0)
+                                        if (rowToSend < rowCount)
                                         {
                                             //send the first one, the rest are taken care of in the cases where we receive the 'slot constructed' messge
                                             //note that we still increment the rowToSend beofre the call!
@@ -369,10 +371,10 @@ namespace FlexrRayAnalyzer
                                             if (clientTCP != null)
                                             {
                                                 clientTCP.SendData(send2);
-                                                // With no rows the state skips straight past the
-                                                // slot exchange; this event is raised only when the
-                                                // message was actually sent.
-                                                stateMachine.ProcessEvent(StateMachine.Events.mcuFramesDefConfRec);
+                                                // With no MCU rows the board answers at once with
+                                                // ALL_MCU_SLOTS_REPORTED_TO_HOST, which is handled in
+                                                // AWAITING_PARTIAL_CONF as after the last row.
+                                                stateMachine.ProcessEvent(StateMachine.Events.txDataSent);
                                             }
                                             else
                                             {
@@ -424,9 +426,10 @@ namespace FlexrRayAnalyzer
                                         }
                                         break;
                                     case (byte)device_2_host_commands.CONSTRUCTED_FIRST_FMCU_SLOTS:
-                                        // Each acknowledgement sends the next row until all
-                                        // rowCount rows are out, then tells the board there are no
-                                        // more.
+                                        // Each acknowledgement sends the next MCU row until all
+                                        // rowCount rows are passed, then tells the board there are
+                                        // no more.
+                                        while (rowToSend < rowCount && !dataGridViewTransmitFrames.Rows[rowToSend].Cells[1].Value.ToString().Equals("MCU")) rowToSend++;
                                         if (rowToSend < rowCount)
                                         {
                                             sendOneRow(rowToSend++);

@@ -48,7 +48,7 @@ namespace FlexrRayAnalyzer.Tests
         }
 
         [Fact]
-        public void ConfiguringTheMcuSendsTheFormsWordsAndAStartupFrameLetsColdstartActivateItUntilHalt()
+        public void ConfiguringTheMcuSendsTheFormsWordsAndAStartupFrameLetsColdstartActivateItUntilHaltAfterWhichItIsConfiguredAgain()
         {
             using (var app = Paired(null, false))
             {
@@ -79,10 +79,32 @@ namespace FlexrRayAnalyzer.Tests
 
                 mark = StandIns.BoardMark;
                 app.Menu("mCUHaltToolStripMenuItem");
-                Assert.Equal("MCU_FR_CONFIGURED", app.State);
+                Assert.Equal("PAIRED_AND_FIBEX_LOADED", app.State);
                 Assert.False(Ui.Run(() => app.Get<Panel>("panelMCUData").Enabled));
                 Assert.True(Ui.Run(() => app.Get<ToolStripMenuItem>("mcuConfigureFlexrayControllerToolStripMenuItem").Enabled));
                 Ui.WaitFor(() => StandIns.BoardLines(mark).Contains("RX 0C"), "the halt command at the board");
+
+                // Configured again with an FPGA row before a third MCU row: one transmit definition per MCU row.
+                app.Click("buttonEditorAddFPGA");
+                app.Click("buttonEditorAddMCU");
+                mark = StandIns.BoardMark;
+                Configure(app);
+                Assert.Equal(3, StandIns.BoardLines(mark).Count(l => l.StartsWith("RX 05")));
+                app.Menu("mCUJoinToolStripMenuItem");
+                Ui.WaitFor(() => app.State == "MCU_FR_ACTIVE", "the MCU join");
+            }
+        }
+
+        [Fact]
+        public void ConfiguringTheMcuWithNoMcuRowEndsInWakeupPossible()
+        {
+            using (var app = Loaded())
+            {
+                app.Click("buttonEditorAddFPGA");
+                app.Connect();
+                int mark = StandIns.BoardMark;
+                Configure(app);
+                Assert.Equal(new[] { "RX 03", "RX 04", "RX 06", "RX 07" }, StandIns.BoardLines(mark).Where(l => l.StartsWith("RX")).Select(l => l.Substring(0, 5)).ToArray());
             }
         }
 

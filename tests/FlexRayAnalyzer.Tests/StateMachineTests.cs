@@ -37,7 +37,7 @@ namespace FlexrRayAnalyzer.Tests
                 { "loadFibex " + Pairing + McuConfiguration, "WAKEUP_POSSIBLE" },
                 { "loadFibex " + Pairing + McuConfiguration + " mcuFrActivate startupFail", "WAKEUP_POSSIBLE" },
                 { "loadFibex " + Pairing + McuConfiguration + " mcuFrActivate startupSuccess", "MCU_FR_ACTIVE" },
-                { "loadFibex " + Pairing + McuConfiguration + " mcuFrActivate startupSuccess haltOrFreeze", "MCU_FR_CONFIGURED" } };
+                { "loadFibex " + Pairing + McuConfiguration + " mcuFrActivate startupSuccess haltOrFreeze", "PAIRED_AND_FIBEX_LOADED" } };
             for (int i = 0; i < paths.GetLength(0); i++)
                 Assert.Equal(paths[i, 0] + " -> " + paths[i, 1], paths[i, 0] + " -> " + State(After(paths[i, 0])));
 
