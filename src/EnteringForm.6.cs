@@ -591,6 +591,9 @@ namespace FlexrRayAnalyzer
             // The connection opened before the delete stays open across the delete, the reads and
             // the inserts, and is closed only here.
             Connection.Close();
+            // Mono raises SelectionChanged while a row is added, before it holds its values, so
+            // the editor is filled for the current row once the rows are in.
+            dataGridViewTransmitFrames_SelectionChanged(sender, e);
         }
 
         /// <summary>
@@ -693,6 +696,8 @@ namespace FlexrRayAnalyzer
             // The counter is raised only after the insert has run, so an exception from the
             // database leaves it unchanged even though the grid row has already been added.
             framesAdded++;
+            // As after Copy: the editor is filled once the row and its trigger are in.
+            dataGridViewTransmitFrames_SelectionChanged(sender, e);
         }
 
         /// <summary>
@@ -726,6 +731,8 @@ namespace FlexrRayAnalyzer
                 "",                     // Bits to Flip
                 "Yes");                 // Enable CRC
             framesAdded++;
+            // As after Copy: the editor is filled once the row is in.
+            dataGridViewTransmitFrames_SelectionChanged(sender, e);
         }
     }
 }

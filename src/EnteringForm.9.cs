@@ -429,7 +429,9 @@ namespace FlexrRayAnalyzer
             // Removing a newly built delegate works because delegates over the same target and
             // method compare equal.
             Application.Idle -= new EventHandler(OnLoaded);
-            loadingWindow.Close();
+            // Dispose rather than Close: Mono raises Idle inside a message box's modal loop, which
+            // disables this window, and a disabled window ignores Close.
+            loadingWindow.Dispose();
         }
         private void enableAndDisableControlsAfterPairing()
         {

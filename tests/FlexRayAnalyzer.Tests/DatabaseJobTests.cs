@@ -203,7 +203,7 @@ namespace FlexrRayAnalyzer.Tests
         }
 
         [Fact]
-        public void CopyOnTheShownTransmitTabFillsTheGrid()
+        public void CopyOnTheShownTransmitTabFillsTheGridAndShowsTheCurrentRowInTheEditor()
         {
             // As a user does it: Copy is clicked on the shown Transmit Frames tab, so the grid has a window.
             using (var app = Loaded())
@@ -212,6 +212,8 @@ namespace FlexrRayAnalyzer.Tests
                 Ui.Run(() => { app.Get<TabControl>("tabControlMain").SelectedTab = app.Get<TabPage>("tabPageTransmitFrames"); });
                 app.Click("buttonEditorCopy");
                 Assert.Equal(new[] { "GatewayStatus_S[1]_B[0]_P[1]|MCU", "GatewayDiag_S[5]_B[1]_P[4]|MCU" }, Grid(app, "dataGridViewTransmitFrames", 2));
+                Assert.True(Ui.Run(() => app.Get<Panel>("panelEditorMCU").Visible));
+                Assert.Equal("GatewayStatus_S[1]_B[0]_P[1]|1", Boxes(app, "textBoxEditorMCU", "FrameName", "SlotId"));
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 using static FlexrRayAnalyzer.Tests.DatabaseJobTests;
@@ -97,14 +98,21 @@ namespace FlexrRayAnalyzer.Tests
                 {
                     app.Connect();
                     var r = app.MenuBegin("fPGALoadConfigFromFlash");
+                    // Answered after a reader's pause, in which Mono raises Idle inside the message's modal loop.
+                    Ui.WaitForWindow(f => f.GetType().Name == "MessageBoxForm", "a message box");
+                    Thread.Sleep(1000);
                     Assert.Contains("Target reported configuration failure!", Ui.AnswerMessageBox());
                     Ui.End(r);
+                    // The loading window is gone once the message is answered, and the upload opens a new one.
+                    var loading = app.Get<LoadingWindow>("loadingWindow");
+                    Ui.WaitFor(() => !Application.OpenForms.OfType<LoadingWindow>().Any(f => f.Visible), "the loading window to close", 5000);
 
                     int mark = StandIns.BoardMark;
                     r = app.MenuBegin("fPGASendConfigFileToolStripMenuItem");
                     Ui.AnswerFileDialog(file);
                     Ui.End(r);
                     Assert.False(Ui.Run(() => Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm")));
+                    Assert.NotSame(loading, app.Get<LoadingWindow>("loadingWindow"));
                     // Start: length 600 and 3 packets; then packets 1..3 of 256, 256 and 88 bytes, each answered with success (24).
                     var expected = new[] { "RX 18 00 00 02 58 00 03", "TX 18 00" }.Concat(Enumerable.Range(0, 3).SelectMany(p => new[] {
                         "RX 1A 00 0" + (p + 1) + " " + string.Join(" ", design.Skip(p * 256).Take(256).Select(b => b.ToString("X2"))), "TX 18 00" }));
