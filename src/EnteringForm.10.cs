@@ -12,7 +12,7 @@ namespace FlexrRayAnalyzer
         public delegate void addTaskNodeCallback(string s);
         public delegate void deleteTaskNodes();
         public delegate void updateTestConsoleCallback(string s);
-        public delegate void AddMonitoringRow(string[] row);
+        public delegate void AddMonitoringRow(string[][] rows);
         public delegate void ClearFpgaControllerNodes();
         public delegate void AddFpgaControllerNode(string s);
         public delegate void EnableMCUControls();

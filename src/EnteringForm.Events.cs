@@ -193,7 +193,7 @@ namespace FlexrRayAnalyzer
         #region Monitoring Events
 
         /// <summary>
-        /// Function addMonitoringRow adds a row to the monitoring gather. Should ONLY be called from the monitoringThread through an invoke call, no other calls allowed.
+        /// Function addMonitoringRow adds rows to the monitoring gather. Should ONLY be called from the monitoringThread through an invoke call, no other calls allowed.
         /// invoke ensures that the function has exclusive access to all FormElements
         /// </summary>
 
@@ -201,12 +201,21 @@ namespace FlexrRayAnalyzer
         /// Add monitoring row. This callback function exists for UI element access, since the access of UI elements from the Form class is too easy to get running into an exception by accident. This function is to
         /// be called only with Invoke().
         /// </summary>
-        /// <param name="row">Row data</param>
-        private void addMonitoringRow(string[] row)
+        /// <param name="rows">Row data</param>
+        private void addMonitoringRow(string[][] rows)
         {
-            // Runs on the UI thread through Invoke from monitoringThread. The row array must
-            // follow the monitoring column order used in receiveEight.
-            dataGridViewMonitoring.Rows.Add(row);
+            // Runs on the UI thread through Invoke from monitoringThread. Each row array must
+            // follow the monitoring column order used in receiveEight. The rows go in with one
+            // AddRange, and their text cells are built without the grid, because on Mono both
+            // Rows.Add and CreateCells get slower the more rows the grid holds.
+            DataGridViewRow[] gridRows = new DataGridViewRow[rows.Length];
+            for (int i = 0; i < rows.Length; i++)
+            {
+                gridRows[i] = new DataGridViewRow();
+                foreach (string value in rows[i])
+                    gridRows[i].Cells.Add(new DataGridViewTextBoxCell { Value = value });
+            }
+            dataGridViewMonitoring.Rows.AddRange(gridRows);
         }
 
         /// <summary>
@@ -287,7 +296,7 @@ namespace FlexrRayAnalyzer
         /// <summary>
         /// This thread is responsible for making the data, that is added to the monitoringReceiveBuffer, visible on the monitoring table. Since every access should be sequential,
         /// the buffer is implemented as FIFO queue. With the monitoringProtection the queue is protected from concurrent access. This thread is the only one allowed to read/remove data
-        /// from the queue, other threads are allowed to call enqueue. With the construct peek-add one msg and if successfull dequeue from main thread and enqueue from other threads, no
+        /// from the queue, other threads are allowed to call enqueue. With the construct copy-add all queued msgs and if successfull dequeue them from main thread and enqueue from other threads, no
         /// stale data shouldn't be a problem.
         /// </summary>
         private void monitoringThread()
@@ -304,23 +313,30 @@ namespace FlexrRayAnalyzer
                         monitoringProtection.WaitOne();
                         try
                         {
-                            // Peek rather than Dequeue: the row stays queued until it is shown in
-                            // the grid, so a failed add is retried on the next pass.
-                            string[] monitoringRow = monitoringReceiveBuffer.Peek();
+                            // Copy rather than Dequeue: the rows stay queued until they are shown
+                            // in the grid, so a failed add is retried on the next pass. All rows
+                            // queued so far go in with one Invoke.
+                            string[][] monitoringRows;
+                            lock (monitoringReceiveBuffer) monitoringRows = monitoringReceiveBuffer.ToArray();
                             int numOfRows = dataGridViewMonitoring.Rows.Count;
-                            this.Invoke(new AddMonitoringRow(addMonitoringRow), new object[] { monitoringRow });
-                            numOfRows++;
-                            // The grid must have exactly one more row than before Invoke.
-                            // Otherwise the entry stays in the queue.
+                            this.Invoke(new AddMonitoringRow(addMonitoringRow), new object[] { monitoringRows });
+                            numOfRows += monitoringRows.Length;
+                            // The grid must have exactly as many more rows as were copied.
+                            // Otherwise the entries stay in the queue.
                             if (numOfRows == dataGridViewMonitoring.Rows.Count)   // check whether the data has sucessfully been added
                             {
-                                monitoringReceiveBuffer.Dequeue();
+                                // Only the copied rows leave the queue; a pause may have cleared it
+                                // during the Invoke.
+                                lock (monitoringReceiveBuffer)
+                                    for (int i = 0; i < monitoringRows.Length && monitoringReceiveBuffer.Count > 0 && monitoringReceiveBuffer.Peek() == monitoringRows[i]; i++) monitoringReceiveBuffer.Dequeue();
                             }
                         }
                         finally
                         {                       // make sure that mutex is released in any case
                             monitoringProtection.ReleaseMutex();
-                            Thread.Sleep(1); // giving other threads a little bit of time
+                            // Giving other threads, and the UI thread's painting of the grid
+                            // (slow on Mono once it holds many rows), time between batches.
+                            Thread.Sleep(100);
                         }
                     }
                     else

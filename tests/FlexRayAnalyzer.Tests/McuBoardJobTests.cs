@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -117,6 +118,9 @@ namespace FlexrRayAnalyzer.Tests
                 using (var app = Paired("300", true))
                 {
                     Configure(app);
+                    // Several thousand simulated slot 8 rows wait in the queue when the MCU starts.
+                    var receiveEight = typeof(EnteringForm).GetMethod("receiveEight", BindingFlags.Instance | BindingFlags.NonPublic);
+                    for (int i = 0; i < 5000; i++) receiveEight.Invoke(app.Form, new object[] { null });
                     Start(app);
                     var data = app.Get<TextBox>("textBoxMCUDataMonitoring");
                     Assert.Equal("8", Text(app, "labelMCUDataLength"));
