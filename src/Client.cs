@@ -63,6 +63,7 @@ namespace FlexrRayAnalyzer
             NetworkStream _stream;
             Thread _thread;
             byte[] receiveBuffer = new byte[1024];
+            volatile bool stopped;
             internal event EventHandler<Command> DataReceived;
             
 
@@ -82,9 +83,19 @@ namespace FlexrRayAnalyzer
                 _thread.Start();
             }
 
+            /// <summary>
+            /// Ends the thread before the connection is closed. A thread that waits in a handler
+            /// (e.g. for the UI thread) ends once the handler returns.
+            /// </summary>
+            internal void Stop()
+            {
+                stopped = true;
+                if (_thread.IsAlive) _thread.Join(1000);
+            }
+
             private void Run()
             {
-                while (true)
+                while (!stopped)
                 {
 
                     if (_stream.DataAvailable)
@@ -95,9 +106,15 @@ namespace FlexrRayAnalyzer
                         _stream.Read(commandBuffer, 0, commandBuffer.Length);
 
 
-                        // Reads up to 1024 bytes, so a longer reply is split across several
-                        // events.
+                        // Reads up to 1024 bytes; while that fills the buffer and more of the
+                        // reply is there, the buffer grows and the reply is read on, so that it
+                        // stays one event.
                         int numberOfBytesRead = _stream.Read(receiveBuffer, 0, receiveBuffer.Length);
+                        while (numberOfBytesRead == receiveBuffer.Length && _stream.DataAvailable)
+                        {
+                            Array.Resize(ref receiveBuffer, receiveBuffer.Length * 2);
+                            numberOfBytesRead += _stream.Read(receiveBuffer, numberOfBytesRead, receiveBuffer.Length - numberOfBytesRead);
+                        }
                         Command cmd = new Command(numberOfBytesRead);
                         Array.Copy(receiveBuffer, cmd.data, numberOfBytesRead);
                         cmd.command = commandBuffer[0];
@@ -120,6 +137,7 @@ namespace FlexrRayAnalyzer
             Thread _thread;
             byte[] transmitBuffer;
             volatile bool newData;
+            volatile bool stopped;
 
             /// <summary>
             /// Only the latest buffer is kept. A second call before the sender thread writes
@@ -142,9 +160,18 @@ namespace FlexrRayAnalyzer
                 
             }
 
+            /// <summary>
+            /// Ends the thread once a write in progress is done.
+            /// </summary>
+            internal void Stop()
+            {
+                stopped = true;
+                if (_thread.IsAlive) _thread.Join(1000);
+            }
+
             private void Run()
             {
-                while(true)
+                while(!stopped)
                 {
                     if(newData)
                     {
@@ -160,6 +187,9 @@ namespace FlexrRayAnalyzer
 
         public void Dispose()
         {
+            // The threads end first, so neither of them uses the stream after it is closed.
+            _receiver.Stop();
+            _sender.Stop();
             _client.Close();
         }
         /// <summary>

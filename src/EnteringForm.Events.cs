@@ -226,10 +226,10 @@ namespace FlexrRayAnalyzer
         private void receiveEight(object state)
         {
             // lastAddedTime is shared by receiveEight and receiveNine, so the delta column is the
-            // gap to whichever row was generated last, not to the previous row of slot 8.
+            // gap to whichever row was generated last, not to the previous row of slot 8. The
+            // callbacks run at the same time on pool threads, so it is swapped in one step.
             long currentTime = stopWatch.ElapsedMilliseconds;
-            long timeDelta = currentTime - lastAddedTime;
-            lastAddedTime = currentTime;
+            long timeDelta = currentTime - Interlocked.Exchange(ref lastAddedTime, currentTime);
 
             // save cycle numbers in local variables. This is done to prevent possible conflicts between the value of eight/nineCycle and the actual received cycle number
             byte tempEightCycle = eightCycle;
@@ -268,8 +268,7 @@ namespace FlexrRayAnalyzer
         private void receiveNine(object state)
         {
             long currentTime = stopWatch.ElapsedMilliseconds;
-            long timeDelta = currentTime - lastAddedTime;
-            lastAddedTime = currentTime;
+            long timeDelta = currentTime - Interlocked.Exchange(ref lastAddedTime, currentTime);
 
             // save cycle numbers in local variables. This is done to prevent possible conflicts between the value of eight/nineCycle and the actual received cycle number
             byte tempNineCycle = nineCycle;
@@ -401,7 +400,7 @@ namespace FlexrRayAnalyzer
         /// </summary>
         private void buttonSend_Click(object sender, EventArgs e)
         {      
-            if (comboBoxMCUFrameSelection.Items.Count > 0)
+            if (comboBoxMCUFrameSelection.SelectedItem != null)
             {
                 string selectedItem = comboBoxMCUFrameSelection.SelectedItem.ToString();
                 foreach (DataGridViewRow row in dataGridViewTransmitFrames.Rows)
@@ -498,8 +497,9 @@ namespace FlexrRayAnalyzer
         private void buttonDeleteRecord_Click(object sender, EventArgs e)
         {
             // Holds the same mutex as monitoringThread, so its before/after row-count check is not
-            // disturbed by rows removed here.
-            monitoringProtection.WaitOne();
+            // disturbed by rows removed here. monitoringThread holds it while it waits in Invoke for
+            // this thread, so the wait lets queued Invokes run instead of blocking them.
+            while (!monitoringProtection.WaitOne(10)) Application.DoEvents();
             foreach (DataGridViewRow dr in dataGridViewMonitoring.SelectedRows)
             {
                 dataGridViewMonitoring.Rows.RemoveAt(dr.Index);
@@ -578,7 +578,7 @@ namespace FlexrRayAnalyzer
                 buttonStartPause.Image = FlexrRayAnalyzer.Properties.Resources.play2smaller;
                 // Clearing on pause drops rows that arrived while paused, so they do not appear
                 // when monitoring resumes.
-                monitoringReceiveBuffer.Clear();
+                lock (monitoringReceiveBuffer) monitoringReceiveBuffer.Clear();
             }
         }
 
@@ -662,10 +662,17 @@ namespace FlexrRayAnalyzer
         private void connectToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The receiver is started before the first command is sent, so the state reply is not
-            // missed.
-            clientTCP = new Client(config.targetIP, config.targetPort, this);
-            clientTCP.DataReceived += new EventHandler<Command>(tcpReceiveCallback);
-            clientTCP.StartReceiver();
+            // missed. A client from an earlier attempt is closed first. The constructor throws when
+            // the target can't be reached, which leaves clientTCP null.
+            if (clientTCP != null) clientTCP.Dispose();
+            clientTCP = null;
+            try
+            {
+                clientTCP = new Client(config.targetIP, config.targetPort, this);
+                clientTCP.DataReceived += new EventHandler<Command>(tcpReceiveCallback);
+                clientTCP.StartReceiver();
+            }
+            catch (SocketException) { }
 
 
             if (clientTCP == null)           // only beeing peformed when connection failed
@@ -800,8 +807,12 @@ namespace FlexrRayAnalyzer
         /// </summary>
         private void buttonTestConnect_Click(object sender, EventArgs e)
         {
-            clientTCP = new Client(config.targetIP, config.targetPort, this);
-            clientTCP.DataReceived += new EventHandler<Command>(tcpReceiveCallback);
+            try
+            {
+                clientTCP = new Client(config.targetIP, config.targetPort, this);
+                clientTCP.DataReceived += new EventHandler<Command>(tcpReceiveCallback);
+            }
+            catch (SocketException) { clientTCP = null; }
             if (clientTCP == null)           // only beeing peformed when connection failed
             {
                 MessageBox.Show("Connection attempt failed!");

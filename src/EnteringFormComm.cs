@@ -236,6 +236,8 @@ namespace FlexrRayAnalyzer
                                                 // A value outside 0..255 aborts the whole package
                                                 // and nothing is sent, after the state has already
                                                 // advanced and the MCU controls were disabled.
+                                                dataReader.Close();
+                                                conn.Close();
                                                 return;
                                             }
 
@@ -479,8 +481,7 @@ namespace FlexrRayAnalyzer
                                         // diff is the gap to the previous record, so the first
                                         // record measures from whatever lastAddedTime held.
                                         long timestamp = stopWatch.ElapsedMilliseconds;
-                                        long diff = timestamp - lastAddedTime;
-                                        lastAddedTime = timestamp;
+                                        long diff = timestamp - System.Threading.Interlocked.Exchange(ref lastAddedTime, timestamp);
 
                                         // The low six bits of the first byte carry the slot
                                         // status.
@@ -534,7 +535,7 @@ namespace FlexrRayAnalyzer
 
                                         // Records are only queued here; another consumer drains
                                         // the buffer for display.
-                                        monitoringReceiveBuffer.Enqueue(monitoringValue);
+                                        lock (monitoringReceiveBuffer) monitoringReceiveBuffer.Enqueue(monitoringValue);
                                         break;
                                     default:
                                         MessageBox.Show("Error:Received an unexpected message in the " + stateMachine.State.ToString() + "! Message received response code: " + arg.command, "State Machine Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -547,8 +548,7 @@ namespace FlexrRayAnalyzer
                                 {
                                     case (byte)device_2_host_commands.RECCORD_STATE_UPDATE:
                                         long timestamp = stopWatch.ElapsedMilliseconds;
-                                        long diff = timestamp - lastAddedTime;
-                                        lastAddedTime = timestamp;
+                                        long diff = timestamp - System.Threading.Interlocked.Exchange(ref lastAddedTime, timestamp);
 
                                         byte slotState = (byte)(arg.data[0] & 0x3F); // get the slot status bits directly, host knows the protocol
 
@@ -592,7 +592,7 @@ namespace FlexrRayAnalyzer
                                         ecuForSlotId(recordSlotId) //col10
                                     };
 
-                                        monitoringReceiveBuffer.Enqueue(monitoringValue);
+                                        lock (monitoringReceiveBuffer) monitoringReceiveBuffer.Enqueue(monitoringValue);
 
 
                                         break;

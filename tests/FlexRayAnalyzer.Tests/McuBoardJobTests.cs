@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -45,6 +48,61 @@ namespace FlexrRayAnalyzer.Tests
                 Assert.False(Ui.Run(() => app.Get<ToolStripMenuItem>("connectToolStripMenuItem").Enabled));
                 Assert.True(Ui.Run(() => app.Get<ToolStripMenuItem>("showFpgaManagertoolStripMenuItem").Enabled));
                 Assert.Equal(new[] { "RX 01", "RX 02" }, StandIns.BoardLines(mark).Where(l => l.StartsWith("RX")).ToArray());
+            }
+        }
+
+        [Fact]
+        public void AFailedConnectionAttemptIsReportedAndConnectingAgainPairs()
+        {
+            using (var app = new App())
+            {
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                int closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                app.Target("127.0.0.1", closedPort);
+                var r = app.MenuBegin("connectToolStripMenuItem");
+                Assert.Contains("Connection attempt failed!", Ui.AnswerMessageBox());
+                Ui.End(r);
+                var status = app.Get<ToolStripStatusLabel>("toolStripStatusLabelMCUStatus");
+                Assert.Equal("Offline|IDLE", Ui.Run(() => status.Text) + "|" + app.State);
+
+                app.Connect();
+                Assert.Equal("PAIRED", app.State);
+            }
+        }
+
+        [Fact]
+        public void AReplyLongerThanOneReadIsOneCommandAndDisposeEndsTheClientsThreadsAndConnection()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            try
+            {
+                var received = new List<Command>();
+                var client = new Client(IPAddress.Loopback, ((IPEndPoint)listener.LocalEndpoint).Port, null);
+                client.DataReceived += (s, c) => { lock (received) received.Add(c); };
+                client.StartReceiver();
+                using (var board = listener.AcceptTcpClient())
+                {
+                    // A task list of 300 tasks (1500 bytes) in one reply.
+                    byte[] reply = new[] { (byte)9 }.Concat(Enumerable.Repeat(System.Text.Encoding.UTF8.GetBytes("Task|"), 300).SelectMany(b => b)).ToArray();
+                    board.GetStream().Write(reply, 0, reply.Length);
+                    Ui.WaitFor(() => { lock (received) return received.Count > 0; }, "the reply");
+                    Thread.Sleep(500);
+                    lock (received) Assert.Equal("1 9 1500", received.Count + " " + received[0].command + " " + received[0].data.Length);
+
+                    client.Dispose();
+                    var threads = new[] { "_receiver", "_sender" }.Select(f => typeof(Client).GetField(f, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(client))
+                        .Select(o => (Thread)o.GetType().GetField("_thread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o)).ToArray();
+                    Assert.All(threads, t => Assert.True(t.Join(5000)));
+                    board.ReceiveTimeout = 5000;
+                    Assert.Equal(0, board.GetStream().Read(new byte[1], 0, 1));
+                }
+            }
+            finally
+            {
+                listener.Stop();
             }
         }
 
@@ -161,6 +219,13 @@ namespace FlexrRayAnalyzer.Tests
                     app.Click("buttonDeleteRecord");
                     Assert.Equal(count - 1, Ui.Run(() => grid.Rows.Count));
                     Assert.DoesNotContain(Ui.Run(() => grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[3].Value).ToArray()), v => "300".Equals(v));
+
+                    // Deleting while monitoring runs, with its thread waiting for the busy UI thread to add rows.
+                    app.Click("buttonStartPause");
+                    var first = Ui.Run(() => grid.Rows[0]);
+                    Ui.End(Ui.Begin(() => { Thread.Sleep(500); grid.ClearSelection(); first.Selected = true; app.Click("buttonDeleteRecord"); }));
+                    Assert.Null(Ui.Run(() => first.DataGridView));
+                    app.Click("buttonStartPause");
 
                     var watch = app.Get<Stopwatch>("stopWatch");
                     long before = watch.ElapsedMilliseconds;
