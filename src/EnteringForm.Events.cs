@@ -150,8 +150,8 @@ namespace FlexrRayAnalyzer
 
                 int numOfStatSlots;
                 parseSuccess = int.TryParse(textBoxNumberOfStaticSlots.Text, out numOfStatSlots);
-                // When the static slot count does not parse, numOfStatSlots stays 0. Any positive
-                // slot id is then clamped to 0 further down.
+                // When the static slot count does not parse, numOfStatSlots stays 0 and the box is
+                // reset to 0, so slot 0 is stored further down.
                 if (!parseSuccess)
                 {
                     ((TextBox)sender).Text = "0";
@@ -171,7 +171,9 @@ namespace FlexrRayAnalyzer
                 int currentRow = dataGridViewTransmitFrames.CurrentCell.RowIndex;
 
                 // Slots above the static slot count lie in the dynamic segment. The id is clamped
-                // to the last static slot, e.g. 40 with 30 static slots becomes 30.
+                // to the last static slot, e.g. 40 with 30 static slots becomes 30. The id checked
+                // is the one in the box, so a rejected entry counts as slot 0.
+                int.TryParse(((TextBox)sender).Text, out newValue);
                 if (newValue > numOfStatSlots)
                 {
                     dataGridViewTransmitFrames.Rows[currentRow].Cells[2].Value = numOfStatSlots.ToString();
