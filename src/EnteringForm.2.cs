@@ -2,6 +2,7 @@ using System;
 using System.CodeDom;
 using System.CodeDom.Compiler;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
@@ -17,50 +18,48 @@ namespace FlexrRayAnalyzer
     public partial class EnteringForm : Form
     {
         /// <summary>
-        /// Handler for loading a network description file. It wipes the database tables, the tree
-        /// and the ECU mapping combo boxes first, then parses the chosen file. Because the wipe
-        /// happens before the file dialog, cancelling the dialog still leaves the tool with empty
-        /// tables and an empty tree.
+        /// Handler for loading a network description file. Once a file is chosen it wipes the
+        /// database tables, the tree and the ECU mapping combo boxes, then parses the file.
+        /// Cancelling the dialog leaves the loaded configuration as it was.
         /// </summary>
         private void loadFibexToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SqlConnection con = new SqlConnection(Properties.Settings.Default.FlexRayDBConnectionString);
-            con.Open();
-            SqlCommand cmd;
-            
-            
-            // Signals are deleted before Frames and Frames before ECUs. Keep this order if the
-            // tables reference each other, so that no dependent row outlives the row it points to.
-            String s = "DELETE FROM Signals";
-            cmd = new SqlCommand(s, con);
-            cmd.ExecuteNonQuery();
-            s = "DELETE FROM Frames";
-            cmd = new SqlCommand(s, con);
-            cmd.ExecuteNonQuery();
-            s = "DELETE FROM ECUs";
-            cmd = new SqlCommand(s, con);
-            cmd.ExecuteNonQuery();
-            con.Close();
-            // The tree must have top level nodes keyed "Frames", "Signals" and "ECUs". Indexing a
-            // missing key returns null, and the following Clear would throw outside the try block.
-            treeView1.Nodes["Frames"].Nodes.Clear();
-            treeView1.Nodes["Signals"].Nodes.Clear();
-            treeView1.Nodes["ECUs"].Nodes.Clear();
-            comboBoxFPGAECUMapping.Items.Clear();
-            // "None" always sits at index 0, so ECU names added during parsing start at index 1
-            // and the selection is reset to "no mapping".
-            comboBoxFPGAECUMapping.Items.Add("None");
-            comboBoxFPGAECUMapping.SelectedIndex = 0;
-            comboBoxMCUECUMapping.Items.Clear();
-            comboBoxMCUECUMapping.Items.Add("None");
-            comboBoxMCUECUMapping.SelectedIndex = 0;
-
             // Everything below runs only if the user confirms a file. Any exception from loading
             // or parsing is caught at the end and shown in a message box.
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Filter = "XML Files (*.xml)|*.xml";
             if (openFileDialog1.ShowDialog() == DialogResult.OK)
             {
+                SqlConnection con = new SqlConnection(Properties.Settings.Default.FlexRayDBConnectionString);
+                con.Open();
+                SqlCommand cmd;
+            
+            
+                // Signals are deleted before Frames and Frames before ECUs. Keep this order if the
+                // tables reference each other, so that no dependent row outlives the row it points to.
+                String s = "DELETE FROM Signals";
+                cmd = new SqlCommand(s, con);
+                cmd.ExecuteNonQuery();
+                s = "DELETE FROM Frames";
+                cmd = new SqlCommand(s, con);
+                cmd.ExecuteNonQuery();
+                s = "DELETE FROM ECUs";
+                cmd = new SqlCommand(s, con);
+                cmd.ExecuteNonQuery();
+                con.Close();
+                // The tree must have top level nodes keyed "Frames", "Signals" and "ECUs". Indexing a
+                // missing key returns null, and the following Clear would throw outside the try block.
+                treeView1.Nodes["Frames"].Nodes.Clear();
+                treeView1.Nodes["Signals"].Nodes.Clear();
+                treeView1.Nodes["ECUs"].Nodes.Clear();
+                comboBoxFPGAECUMapping.Items.Clear();
+                // "None" always sits at index 0, so ECU names added during parsing start at index 1
+                // and the selection is reset to "no mapping".
+                comboBoxFPGAECUMapping.Items.Add("None");
+                comboBoxFPGAECUMapping.SelectedIndex = 0;
+                comboBoxMCUECUMapping.Items.Clear();
+                comboBoxMCUECUMapping.Items.Add("None");
+                comboBoxMCUECUMapping.SelectedIndex = 0;
 
                 XmlDocument doc = new XmlDocument();
                 try
@@ -446,6 +445,7 @@ namespace FlexrRayAnalyzer
                                         node = signalInstance.SelectSingleNode("*[name()='fx:SIGNAL-REF']");
                                         // An instance either references one signal directly or
                                         // references a signal group.
+                                        List<XmlNode> signalNodes = new List<XmlNode>();
                                         if(node == null)
                                         {
                                             node = signalInstance.SelectSingleNode("*[name()='fx:SIGNAL-GROUP-REF']");
@@ -458,66 +458,71 @@ namespace FlexrRayAnalyzer
                                             node = doc.SelectSingleNode(xpath2);
                                             node = node.SelectSingleNode("*[name()='fx:ORDERED-SIGNALS']");
                                             XmlNodeList orderedSignalList = node.SelectNodes("*[name()='fx:ORDERED-SIGNAL']");
-                                            // The group's ordered signals are walked one by one,
-                                            // but node is overwritten on each pass. Only the last
-                                            // ordered signal ends up in node, and only that one is
-                                            // recorded below. An empty group leaves node on the
-                                            // fx:ORDERED-SIGNALS element.
+                                            // Every ordered signal of the group is collected and
+                                            // recorded below, in group order. An empty group
+                                            // records no signal.
                                             foreach(XmlNode orderedSignal in orderedSignalList)
                                             {
                                                 node = orderedSignal.SelectSingleNode("*[name()='fx:SIGNAL-REF']");
                                                 String orderedSignalID = node.Attributes[0].InnerText;
                                                 String xpath3 = String.Format("//*[@ID='{0}']", orderedSignalID);
-                                                node = doc.SelectSingleNode(xpath3);
+                                                signalNodes.Add(doc.SelectSingleNode(xpath3));
                                             }
                                         }
                                         else
                                         {
                                             String ID = node.Attributes[0].InnerText;
                                             String xpath2 = String.Format("//*[@ID='{0}']", ID);
-                                            node = doc.SelectSingleNode(xpath2);
+                                            signalNodes.Add(doc.SelectSingleNode(xpath2));
                                         }  
-                                        // At this point node must be a signal element with a
-                                        // SHORT-NAME and a CODING-REF. The coding it points to
-                                        // must contain CODED-TYPE and BIT-LENGTH.
-                                        String signalName = node.SelectSingleNode("*[name()='ho:SHORT-NAME']").InnerText;
-                                        //Parse signal for length
-                                        //First get the signal-type-ref ID
-                                        String codingID = node.SelectSingleNode("*[name()='fx:CODING-REF']").Attributes[0].InnerText;
-                                        //Get the signal type node and its child ho:CODED-TYPE:
-                                        String xpath = String.Format("//*[@ID='{0}']", codingID);
-                                        node = doc.SelectSingleNode(xpath);
-                                        String codingName = node.SelectSingleNode("*[name()='ho:SHORT-NAME']").InnerText;
-                                        node = node.SelectSingleNode("*[name()='ho:CODED-TYPE']")
-                                                .SelectSingleNode("*[name()='ho:BIT-LENGTH']");
-                                        // The variable count, which earlier held the number of
-                                        // ECUs, is reused here for the signal bit length.
-                                        if (int.TryParse(node.InnerText,out count) == false)
+                                        foreach (XmlNode signalNode in signalNodes)
                                         {
-                                            ePE = new FibexParseException("Error while parsing Signal Bit Length");
-                                            throw ePE;
-                                        }
+                                            node = signalNode;
+                                            // At this point node must be a signal element with a
+                                            // SHORT-NAME and a CODING-REF. The coding it points to
+                                            // must contain CODED-TYPE and BIT-LENGTH.
+                                            String signalName = node.SelectSingleNode("*[name()='ho:SHORT-NAME']").InnerText;
+                                            //Parse signal for length
+                                            //First get the signal-type-ref ID
+                                            String codingID = node.SelectSingleNode("*[name()='fx:CODING-REF']").Attributes[0].InnerText;
+                                            //Get the signal type node and its child ho:CODED-TYPE:
+                                            String xpath = String.Format("//*[@ID='{0}']", codingID);
+                                            node = doc.SelectSingleNode(xpath);
+                                            String codingName = node.SelectSingleNode("*[name()='ho:SHORT-NAME']").InnerText;
+                                            node = node.SelectSingleNode("*[name()='ho:CODED-TYPE']")
+                                                    .SelectSingleNode("*[name()='ho:BIT-LENGTH']");
+                                            // The variable count, which earlier held the number of
+                                            // ECUs, is reused here for the signal bit length.
+                                            if (int.TryParse(node.InnerText,out count) == false)
+                                            {
+                                                ePE = new FibexParseException("Error while parsing Signal Bit Length");
+                                                throw ePE;
+                                            }
                                             
-                                        //Add signal shortname and hierarchic node to the Signals tree and add the signal to the database table
-                                        if (!(treeView1.Nodes["Signals"].Nodes.ContainsKey(signalName)))
-                                        {
-                                            tNode = new TreeNode(signalName);
-                                            tNode.Name = signalName;
-                                            tNode.ImageKey = "signal.ico";
-                                            tNode.SelectedImageKey = "signal.ico";
-                                            treeView1.Nodes["Signals"].Nodes.Add(tNode);
-                                        }
-                                        cmd.Parameters.Clear();
-                                        cmd.Parameters.Add("@Id", SqlDbType.Int).Value = signalID++;
-                                        cmd.Parameters.Add("@ShortName", SqlDbType.NVarChar).Value = signalName;
-                                        cmd.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = frameName;
-                                        cmd.Parameters.Add("@BitLength", SqlDbType.Int).Value = count;
-                                        cmd.Parameters.Add("@BitPosition", SqlDbType.Int).Value = childID;
-                                        cmd.Parameters.Add("@Coding", SqlDbType.NVarChar).Value = codingName;
+                                            //Add signal shortname and hierarchic node to the Signals tree and add the signal to the database table
+                                            if (!(treeView1.Nodes["Signals"].Nodes.ContainsKey(signalName)))
+                                            {
+                                                tNode = new TreeNode(signalName);
+                                                tNode.Name = signalName;
+                                                tNode.ImageKey = "signal.ico";
+                                                tNode.SelectedImageKey = "signal.ico";
+                                                treeView1.Nodes["Signals"].Nodes.Add(tNode);
+                                            }
+                                            cmd.Parameters.Clear();
+                                            cmd.Parameters.Add("@Id", SqlDbType.Int).Value = signalID++;
+                                            cmd.Parameters.Add("@ShortName", SqlDbType.NVarChar).Value = signalName;
+                                            cmd.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = frameName;
+                                            cmd.Parameters.Add("@BitLength", SqlDbType.Int).Value = count;
+                                            cmd.Parameters.Add("@BitPosition", SqlDbType.Int).Value = childID;
+                                            cmd.Parameters.Add("@Coding", SqlDbType.NVarChar).Value = codingName;
 
-                                        con.Open();
-                                        cmd.ExecuteNonQuery();
-                                        con.Close();
+                                            con.Open();
+                                            cmd.ExecuteNonQuery();
+                                            con.Close();
+                                            // Members of a group follow one another, each starting
+                                            // where the one before it ends.
+                                            childID += count;
+                                        }
                                     }
                                 }
                             }
@@ -567,6 +572,7 @@ namespace FlexrRayAnalyzer
                                             childID += pduBitPos;
                                             //Parse signal instance for signal name
                                             node = signalInstance.SelectSingleNode("*[name()='fx:SIGNAL-REF']");
+                                            List<XmlNode> signalNodes = new List<XmlNode>();
                                             if (node == null)
                                             {
                                                 node = signalInstance.SelectSingleNode("*[name()='fx:SIGNAL-GROUP-REF']");
@@ -580,51 +586,58 @@ namespace FlexrRayAnalyzer
                                                     node = orderedSignal.SelectSingleNode("*[name()='fx:SIGNAL-REF']");
                                                     String orderedSignalID = node.Attributes[0].InnerText;
                                                     String xpath3 = String.Format("//*[@ID='{0}']", orderedSignalID);
-                                                    node = doc.SelectSingleNode(xpath3);
+                                                    signalNodes.Add(doc.SelectSingleNode(xpath3));
                                                 }
                                             }
                                             else
                                             {
                                                 String ID = node.Attributes[0].InnerText;
                                                 String xpath2 = String.Format("//*[@ID='{0}']", ID);
-                                                node = doc.SelectSingleNode(xpath2);
+                                                signalNodes.Add(doc.SelectSingleNode(xpath2));
                                             }
-                                            String signalName = node.SelectSingleNode("*[name()='ho:SHORT-NAME']").InnerText;
-                                            //Parse signal for length
-                                            //First get the signal-type-ref ID
-                                            String codingID = node.SelectSingleNode("*[name()='fx:CODING-REF']").Attributes[0].InnerText;
-                                            //Get the signal type node and its child ho:CODED-TYPE:
-                                            xpath = String.Format("//*[@ID='{0}']", codingID);
-                                            node = doc.SelectSingleNode(xpath);
-                                            String codingName = node.SelectSingleNode("*[name()='ho:SHORT-NAME']").InnerText;
-                                            node = node.SelectSingleNode("*[name()='ho:CODED-TYPE']")
-                                                    .SelectSingleNode("*[name()='ho:BIT-LENGTH']");
-                                            if (int.TryParse(node.InnerText, out count) == false)
+                                            foreach (XmlNode signalNode in signalNodes)
                                             {
-                                                ePE = new FibexParseException("Error while parsing Signal Bit Length");
-                                                throw ePE;
-                                            }
+                                                node = signalNode;
+                                                String signalName = node.SelectSingleNode("*[name()='ho:SHORT-NAME']").InnerText;
+                                                //Parse signal for length
+                                                //First get the signal-type-ref ID
+                                                String codingID = node.SelectSingleNode("*[name()='fx:CODING-REF']").Attributes[0].InnerText;
+                                                //Get the signal type node and its child ho:CODED-TYPE:
+                                                xpath = String.Format("//*[@ID='{0}']", codingID);
+                                                node = doc.SelectSingleNode(xpath);
+                                                String codingName = node.SelectSingleNode("*[name()='ho:SHORT-NAME']").InnerText;
+                                                node = node.SelectSingleNode("*[name()='ho:CODED-TYPE']")
+                                                        .SelectSingleNode("*[name()='ho:BIT-LENGTH']");
+                                                if (int.TryParse(node.InnerText, out count) == false)
+                                                {
+                                                    ePE = new FibexParseException("Error while parsing Signal Bit Length");
+                                                    throw ePE;
+                                                }
 
-                                            //Add signal shortname and hierarchic node to the Signals tree and add the signal to the database table
-                                            if (!(treeView1.Nodes["Signals"].Nodes.ContainsKey(signalName)))
-                                            {
-                                                tNode = new TreeNode(signalName);
-                                                tNode.Name = signalName;
-                                                tNode.ImageKey = "signal.ico";
-                                                tNode.SelectedImageKey = "signal.ico";
-                                                treeView1.Nodes["Signals"].Nodes.Add(tNode);
-                                            }
-                                            cmd.Parameters.Clear();
-                                            cmd.Parameters.Add("@Id", SqlDbType.Int).Value = signalID++;
-                                            cmd.Parameters.Add("@ShortName", SqlDbType.NVarChar).Value = signalName;
-                                            cmd.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = frameName;
-                                            cmd.Parameters.Add("@BitLength", SqlDbType.Int).Value = count;
-                                            cmd.Parameters.Add("@BitPosition", SqlDbType.Int).Value = childID;
-                                            cmd.Parameters.Add("@Coding", SqlDbType.NVarChar).Value = codingName;
+                                                //Add signal shortname and hierarchic node to the Signals tree and add the signal to the database table
+                                                if (!(treeView1.Nodes["Signals"].Nodes.ContainsKey(signalName)))
+                                                {
+                                                    tNode = new TreeNode(signalName);
+                                                    tNode.Name = signalName;
+                                                    tNode.ImageKey = "signal.ico";
+                                                    tNode.SelectedImageKey = "signal.ico";
+                                                    treeView1.Nodes["Signals"].Nodes.Add(tNode);
+                                                }
+                                                cmd.Parameters.Clear();
+                                                cmd.Parameters.Add("@Id", SqlDbType.Int).Value = signalID++;
+                                                cmd.Parameters.Add("@ShortName", SqlDbType.NVarChar).Value = signalName;
+                                                cmd.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = frameName;
+                                                cmd.Parameters.Add("@BitLength", SqlDbType.Int).Value = count;
+                                                cmd.Parameters.Add("@BitPosition", SqlDbType.Int).Value = childID;
+                                                cmd.Parameters.Add("@Coding", SqlDbType.NVarChar).Value = codingName;
 
-                                            con.Open();
-                                            cmd.ExecuteNonQuery();
-                                            con.Close();
+                                                con.Open();
+                                                cmd.ExecuteNonQuery();
+                                                con.Close();
+                                                // Members of a group follow one another, each starting
+                                                // where the one before it ends.
+                                                childID += count;
+                                            }
                                         }
                                     }
                                 }
@@ -824,6 +837,10 @@ namespace FlexrRayAnalyzer
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error,
                                     MessageBoxDefaultButton.Button1);
+                }
+                finally
+                {
+                    con.Close();
                 }
             }
         }

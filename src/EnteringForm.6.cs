@@ -501,14 +501,16 @@ namespace FlexrRayAnalyzer
         /// <summary>
         /// Rebuilds the transmit list and the Triggers table from the frame nodes under the fourth
         /// top-level tree node. Triggers is emptied first, so its rows then match only the FPGA
-        /// frames re-added here. The grid is cleared and framesAdded reset to 0, so later Add
-        /// clicks continue numbering after the copied frames.
+        /// frames re-added here. The grid is cleared and framesAdded reset to 0, then set past
+        /// every trigger Id and slot ID copied, so later Add clicks continue numbering after the
+        /// copied frames.
         /// </summary>
         private void buttonEditorCopy_Click(object sender, EventArgs e)
         {
             // Populate list from frame DB
             int nodesCount = treeView1.Nodes[3].Nodes.Count;
             List<String> framesInserted = new List<string>();
+            int highestSlotId = -1;
 
             // Clearing the grid before reading keeps rows from an earlier copy or manual adds from
             // surviving next to the rebuilt list.
@@ -521,76 +523,85 @@ namespace FlexrRayAnalyzer
             // so trigger Ids restart at 0 below without colliding with older rows.
             String deleteAll = "DELETE from Triggers";
             SqlCommand myCommand = new SqlCommand(deleteAll, Connection);
-            Connection.Open();
-            myCommand.ExecuteNonQuery();
-
-            // Copy frames to Triggers
-            String insertCommand = "SELECT ExtendedName,ByteLength,SlotId,CyclePeriod,BaseCycle,Mapping,MappingType FROM Frames WHERE ExtendedName = @name \r\n" +
-                            "                            AND Mapping <> 'None'";
-            // One parameterised command is reused for every node; the parameters are cleared each
-            // pass so only one @name is ever bound.
-            myCommand = new SqlCommand(insertCommand, Connection);
-
-            for (int i = 0; i < nodesCount; i++)
+            try
             {
-                myCommand.Parameters.Clear();
-                myCommand.Parameters.Add("@name", SqlDbType.NVarChar).Value = treeView1.Nodes[3].Nodes[i].Text;
-                // Each reader is closed before the next ExecuteReader, since the connection holds
-                // one open reader at a time here.
-                SqlDataReader readFrame = myCommand.ExecuteReader();
-                while (readFrame.Read())
+                Connection.Open();
+                myCommand.ExecuteNonQuery();
+
+                // Copy frames to Triggers
+                String insertCommand = "SELECT ExtendedName,ByteLength,SlotId,CyclePeriod,BaseCycle,Mapping,MappingType FROM Frames WHERE ExtendedName = @name \r\n" +
+                                "                            AND Mapping <> 'None'";
+                // One parameterised command is reused for every node; the parameters are cleared each
+                // pass so only one @name is ever bound.
+                myCommand = new SqlCommand(insertCommand, Connection);
+
+                for (int i = 0; i < nodesCount; i++)
                 {
-                    int slotID = readFrame.GetInt32(2);
-                    int numOfStaticSlots;
-                    // A non-numeric static slot count leaves numOfStaticSlots at 0, so every FPGA
-                    // frame with a positive slot ID is skipped and every frame with a positive
-                    // slot ID is marked as dynamic.
-                    int.TryParse(textBoxNumberOfStaticSlots.Text, out numOfStaticSlots);
-                    // FPGA frames whose slot ID lies beyond the static slots are dropped, in line
-                    // with the dynamic segment check in buttonEditorAddFPGA_Click. For example,
-                    // with 60 static slots an FPGA frame in slot 61 is skipped, while an MCU frame
-                    // in slot 61 is kept and flagged as dynamic.
-                    if (readFrame.GetString(6).Equals("FPGA") && slotID > numOfStaticSlots)
-                        continue;
-                    dataGridViewTransmitFrames.Rows.Add(
-                        readFrame.GetString(0), // Name
-                        readFrame.GetString(5), // Mapping
-                        readFrame.GetInt32(2),  // Slot ID
-                        "Both",
-                        readFrame.GetInt32(4),  // Base cyle
-                        readFrame.GetInt32(3),  // Cyle period
-                        "No",                   // Strict Slot
-                        slotID > numOfStaticSlots ? "Yes" : "No",     // Dynamic Segment
-                        readFrame.GetInt32(1),  // Length
-                        "",                     // Bits to Flip
-                        "Yes");                 // Enable CRC
-                    // Only FPGA frames get a trigger row; MCU frames appear in the grid but not in
-                    // Triggers.
-                    if (readFrame.GetString(6).Equals("FPGA"))
-                        framesInserted.Add(readFrame.GetString(0));
+                    myCommand.Parameters.Clear();
+                    myCommand.Parameters.Add("@name", SqlDbType.NVarChar).Value = treeView1.Nodes[3].Nodes[i].Text;
+                    // Each reader is closed before the next ExecuteReader, since the connection holds
+                    // one open reader at a time here.
+                    SqlDataReader readFrame = myCommand.ExecuteReader();
+                    while (readFrame.Read())
+                    {
+                        int slotID = readFrame.GetInt32(2);
+                        int numOfStaticSlots;
+                        // A non-numeric static slot count leaves numOfStaticSlots at 0, so every FPGA
+                        // frame with a positive slot ID is skipped and every frame with a positive
+                        // slot ID is marked as dynamic.
+                        int.TryParse(textBoxNumberOfStaticSlots.Text, out numOfStaticSlots);
+                        // FPGA frames whose slot ID lies beyond the static slots are dropped, in line
+                        // with the dynamic segment check in buttonEditorAddFPGA_Click. For example,
+                        // with 60 static slots an FPGA frame in slot 61 is skipped, while an MCU frame
+                        // in slot 61 is kept and flagged as dynamic.
+                        if (readFrame.GetString(6).Equals("FPGA") && slotID > numOfStaticSlots)
+                            continue;
+                        dataGridViewTransmitFrames.Rows.Add(
+                            readFrame.GetString(0), // Name
+                            readFrame.GetString(5), // Mapping
+                            readFrame.GetInt32(2),  // Slot ID
+                            "Both",
+                            readFrame.GetInt32(4),  // Base cyle
+                            readFrame.GetInt32(3),  // Cyle period
+                            "No",                   // Strict Slot
+                            slotID > numOfStaticSlots ? "Yes" : "No",     // Dynamic Segment
+                            readFrame.GetInt32(1),  // Length
+                            "",                     // Bits to Flip
+                            "Yes");                 // Enable CRC
+                        highestSlotId = Math.Max(highestSlotId, slotID);
+                        // Only FPGA frames get a trigger row; MCU frames appear in the grid but not in
+                        // Triggers.
+                        if (readFrame.GetString(6).Equals("FPGA"))
+                            framesInserted.Add(readFrame.GetString(0));
+                    }
+                    readFrame.Close();
                 }
-                readFrame.Close();
+                // Trigger Ids come from framesAdded, which restarts at 0 above, so the Ids run 0, 1, 2
+                // and so on in the order the frames were read. After this loop framesAdded equals the
+                // number of FPGA frames copied; it is then moved past the highest slot ID in the grid,
+                // so that added frames take neither a used trigger Id nor a used slot.
+                String insertTrigger = "INSERT INTO Triggers (Id,FrameName,TriggerType,Timestamp,Macrotick,Cycle) \r\n" +
+                                        "                            VALUES (@Id,@FrameName,@TriggerType,@Timestamp,@Macrotick,@Cycle)";
+                SqlCommand insertCommand2 = new SqlCommand(insertTrigger, Connection);
+                foreach (String insertFrame in framesInserted)
+                {
+                    insertCommand2.Parameters.Clear();
+                    insertCommand2.Parameters.Add("@Id", SqlDbType.Int).Value = framesAdded++;
+                    insertCommand2.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = insertFrame;
+                    insertCommand2.Parameters.Add("@TriggerType", SqlDbType.NVarChar).Value = "Immediately";
+                    insertCommand2.Parameters.Add("@Timestamp", SqlDbType.BigInt).Value = 0;
+                    insertCommand2.Parameters.Add("@Macrotick", SqlDbType.Int).Value = 0;
+                    insertCommand2.Parameters.Add("@Cycle", SqlDbType.Int).Value = 0;
+                    insertCommand2.ExecuteNonQuery();
+                }
+                framesAdded = Math.Max(framesAdded, highestSlotId + 1);
             }
-            // Trigger Ids come from framesAdded, which restarts at 0 above, so the Ids run 0, 1, 2
-            // and so on in the order the frames were read. After this loop framesAdded equals the
-            // number of FPGA frames copied, not the number of grid rows.
-            String insertTrigger = "INSERT INTO Triggers (Id,FrameName,TriggerType,Timestamp,Macrotick,Cycle) \r\n" +
-                                    "                            VALUES (@Id,@FrameName,@TriggerType,@Timestamp,@Macrotick,@Cycle)";
-            SqlCommand insertCommand2 = new SqlCommand(insertTrigger, Connection);
-            foreach (String insertFrame in framesInserted)
+            finally
             {
-                insertCommand2.Parameters.Clear();
-                insertCommand2.Parameters.Add("@Id", SqlDbType.Int).Value = framesAdded++;
-                insertCommand2.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = insertFrame;
-                insertCommand2.Parameters.Add("@TriggerType", SqlDbType.NVarChar).Value = "Immediately";
-                insertCommand2.Parameters.Add("@Timestamp", SqlDbType.BigInt).Value = 0;
-                insertCommand2.Parameters.Add("@Macrotick", SqlDbType.Int).Value = 0;
-                insertCommand2.Parameters.Add("@Cycle", SqlDbType.Int).Value = 0;
-                insertCommand2.ExecuteNonQuery();
+                // The connection opened before the delete stays open across the delete, the reads
+                // and the inserts, and is closed only here, also when one of them throws.
+                Connection.Close();
             }
-            // The connection opened before the delete stays open across the delete, the reads and
-            // the inserts, and is closed only here.
-            Connection.Close();
             // Mono raises SelectionChanged while a row is added, before it holds its values, so
             // the editor is filled for the current row once the rows are in.
             dataGridViewTransmitFrames_SelectionChanged(sender, e);

@@ -497,7 +497,9 @@ namespace FlexrRayAnalyzer
                 int r = dataGridViewTransmitFrames.CurrentCell.RowIndex;
                 dataGridViewTransmitFrames.Rows[r].Cells[2].Value = ((TextBox)(sender)).Text;
                 // The same rule as in SelectionChanged: a slot is dynamic only when it is strictly
-                // above the static count.
+                // above the static count. The slot written above is the one checked, so a rejected
+                // entry counts as slot 0.
+                Int32.TryParse(((TextBox)(sender)).Text, out slotId);
                 textBoxEditorMCUDynamic.Text = slotId > numberOfStaticSlots ? "Yes" : "No";
                 dataGridViewTransmitFrames.Rows[r].Cells[7].Value = textBoxEditorMCUDynamic.Text;
                 EditorUpdateAllowed = false;
@@ -520,11 +522,12 @@ namespace FlexrRayAnalyzer
                 // Check if there is already a Sync/Startup frame
                 if (comboBoxEditorMCUStartupSync.SelectedIndex > 0)
                 {
-                    // The scan covers every MCU row, the current one included, and compares column
-                    // 6 against the exact texts "Only Sync" and "Startup & Sync".
+                    // The scan covers every other MCU row, so the current row may change its own
+                    // role, and compares column 6 against the exact texts "Only Sync" and
+                    // "Startup & Sync".
                     foreach (DataGridViewRow row in dataGridViewTransmitFrames.Rows)
                     {
-                        if (row.Cells[1].Value.ToString().Equals("MCU")) {
+                        if (row.Index != dataGridViewTransmitFrames.CurrentCell.RowIndex && row.Cells[1].Value.ToString().Equals("MCU")) {
                             if (row.Cells[6].Value.ToString().Equals("Only Sync") || row.Cells[6].Value.ToString().Equals("Startup & Sync"))   {
                                 MessageBox.Show("There can only be one Sync/Startup frame per node!", "Invalid Input", MessageBoxButtons.OK, 
                                     MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -693,19 +696,28 @@ namespace FlexrRayAnalyzer
                 string query = "UPDATE Triggers SET Macrotick = @macro WHERE FrameName = @name";
                 SqlCommand comm = new SqlCommand(query, conn);
                 comm.Parameters.Add("@name", SqlDbType.NVarChar).Value = dataGridViewTransmitFrames.Rows[r].Cells[0].Value.ToString();
-                conn.Open();
-                int macro;
-                // Text that is empty or not a whole number throws FibexParseException. Clearing
-                // the box to retype therefore throws, and outside AllCheckBoxes_CheckedChanged
-                // nothing in this handler catches it.
-                bool success = Int32.TryParse(textBoxTriggerMacrotick.Text, out macro);
-                if (!success)
+                try
                 {
-                    throw new FibexParseException("Error while parsing Macrotick");
+                    conn.Open();
+                    int macro;
+                    // Text that is empty or not a whole number throws FibexParseException, which
+                    // is shown as a warning and leaves the stored value as it was.
+                    bool success = Int32.TryParse(textBoxTriggerMacrotick.Text, out macro);
+                    if (!success)
+                    {
+                        throw new FibexParseException("Error while parsing Macrotick");
+                    }
+                    comm.Parameters.Add("@macro", SqlDbType.Int).Value = macro;
+                    comm.ExecuteNonQuery();
                 }
-                comm.Parameters.Add("@macro", SqlDbType.Int).Value = macro;
-                comm.ExecuteNonQuery();
-                conn.Close();
+                catch (FibexParseException ex)
+                {
+                    MessageBox.Show(ex.Message, "Fibex parsing exception", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
+                finally
+                {
+                    conn.Close();
+                }
             }
         }
 
@@ -732,17 +744,27 @@ namespace FlexrRayAnalyzer
                 string query = "UPDATE Triggers SET Timestamp = @time WHERE FrameName = @name";
                 SqlCommand comm = new SqlCommand(query, conn);
                 comm.Parameters.Add("@name", SqlDbType.NVarChar).Value = dataGridViewTransmitFrames.Rows[r].Cells[0].Value.ToString();
-                conn.Open();
-                Int64 time;
-                // As with macrotick, empty or non-numeric text throws FibexParseException.
-                bool success = Int64.TryParse(textBoxTriggerTimestamp.Text, out time);
-                if (!success)
+                try
                 {
-                    throw new FibexParseException("Error while parsing Timestamp");
+                    conn.Open();
+                    Int64 time;
+                    // As with macrotick, empty or non-numeric text is warned about and not stored.
+                    bool success = Int64.TryParse(textBoxTriggerTimestamp.Text, out time);
+                    if (!success)
+                    {
+                        throw new FibexParseException("Error while parsing Timestamp");
+                    }
+                    comm.Parameters.Add("@time", SqlDbType.BigInt).Value = time;
+                    int res = comm.ExecuteNonQuery();
                 }
-                comm.Parameters.Add("@time", SqlDbType.BigInt).Value = time;
-                int res = comm.ExecuteNonQuery();
-                conn.Close();
+                catch (FibexParseException ex)
+                {
+                    MessageBox.Show(ex.Message, "Fibex parsing exception", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
+                finally
+                {
+                    conn.Close();
+                }
             }
         }
 
@@ -757,8 +779,8 @@ namespace FlexrRayAnalyzer
         }
 
         /// <summary>
-        /// Cycle is parsed as Int32 and stored as Int. Empty or non-numeric text throws
-        /// FibexParseException.
+        /// Cycle is parsed as Int32 and stored as Int. Empty or non-numeric text is warned about
+        /// and not stored.
         /// </summary>
         private void textBoxTriggerCycle_TextChanged(object sender, EventArgs e)
         {
@@ -769,16 +791,26 @@ namespace FlexrRayAnalyzer
                 string query = "UPDATE Triggers SET Cycle = @cycle WHERE FrameName = @name";
                 SqlCommand comm = new SqlCommand(query, conn);
                 comm.Parameters.Add("@name", SqlDbType.NVarChar).Value = dataGridViewTransmitFrames.Rows[r].Cells[0].Value.ToString();
-                conn.Open();
-                int cycle;
-                bool success = Int32.TryParse(textBoxTriggerCycle.Text, out cycle);
-                if (!success)
+                try
                 {
-                    throw new FibexParseException("Error while parsing Cycle");
+                    conn.Open();
+                    int cycle;
+                    bool success = Int32.TryParse(textBoxTriggerCycle.Text, out cycle);
+                    if (!success)
+                    {
+                        throw new FibexParseException("Error while parsing Cycle");
+                    }
+                    comm.Parameters.Add("@cycle", SqlDbType.Int).Value = cycle;
+                    comm.ExecuteNonQuery();
                 }
-                comm.Parameters.Add("@cycle", SqlDbType.Int).Value = cycle;
-                comm.ExecuteNonQuery();
-                conn.Close();
+                catch (FibexParseException ex)
+                {
+                    MessageBox.Show(ex.Message, "Fibex parsing exception", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+                }
+                finally
+                {
+                    conn.Close();
+                }
             }
         }
 

@@ -55,6 +55,66 @@ namespace FlexrRayAnalyzer.Tests
                 foreach (var combo in new[] { "comboBoxMCUECUMapping", "comboBoxFPGAECUMapping" })
                     Assert.Equal(new[] { "None", "Gateway", "BrakeControl" }, Ui.Run(() => app.Get<ComboBox>(combo).Items.Cast<object>().Select(o => o.ToString()).ToArray()));
                 Assert.Equal("FIBEX_LOADED", app.State);
+
+                // Cancelling the file dialog of a second load keeps all of it.
+                var r = app.MenuBegin("loadFibexToolStripMenuItem");
+                var dialog = Ui.WaitForWindow(f => f.GetType().Name == "DialogForm", "a file dialog");
+                Ui.Run(() => dialog.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
+                Ui.End(r);
+                Assert.Equal(new[] { Gateway, Brake }, Rows("SELECT * FROM ECUs ORDER BY Id"));
+                Assert.Equal(Frames, Rows("SELECT * FROM Frames ORDER BY Id"));
+                Assert.Equal(7, Rows("SELECT Id FROM Signals").Count);
+                Assert.Equal(new[] { 4, 7, 2 }, new[] { "Frames", "Signals", "ECUs" }.Select(g => Nodes(app, g).Length));
+                Assert.Equal(3, Ui.Run(() => app.Get<ComboBox>("comboBoxMCUECUMapping").Items.Count));
+            }
+        }
+
+        [Fact]
+        public void SignalGroupsLoadEveryOrderedSignalOneAfterAnotherWithAndWithoutPdus()
+        {
+            // Data/network.xml with the two signals of WheelSpeeds sent as one signal group, once
+            // with the signal instances in the frame and once in a PDU the frame carries.
+            string xml = File.ReadAllText(Path.Combine(Bin, "Data", "network.xml"));
+            xml = xml.Replace("<fx:SIGNAL-INSTANCE ID=\"SI_WHEEL_SPEED_FL\"><fx:BIT-POSITION>0</fx:BIT-POSITION><fx:SIGNAL-REF ID-REF=\"SIG_WHEEL_SPEED_FL\"/></fx:SIGNAL-INSTANCE>\n", "")
+                .Replace("<fx:SIGNAL-INSTANCE ID=\"SI_WHEEL_SPEED_FR\"><fx:BIT-POSITION>16</fx:BIT-POSITION><fx:SIGNAL-REF ID-REF=\"SIG_WHEEL_SPEED_FR\"/>",
+                    "<fx:SIGNAL-INSTANCE ID=\"SI_WHEEL_SPEEDS\"><fx:BIT-POSITION>0</fx:BIT-POSITION><fx:SIGNAL-GROUP-REF ID-REF=\"SG_WHEEL_SPEEDS\"/>")
+                .Replace("</fx:SIGNALS>", "</fx:SIGNALS>\n  <fx:SIGNAL-GROUPS><fx:SIGNAL-GROUP ID=\"SG_WHEEL_SPEEDS\"><ho:SHORT-NAME>WheelSpeeds</ho:SHORT-NAME><fx:ORDERED-SIGNALS>" +
+                    "<fx:ORDERED-SIGNAL><fx:SIGNAL-REF ID-REF=\"SIG_WHEEL_SPEED_FL\"/></fx:ORDERED-SIGNAL><fx:ORDERED-SIGNAL><fx:SIGNAL-REF ID-REF=\"SIG_WHEEL_SPEED_FR\"/></fx:ORDERED-SIGNAL>" +
+                    "</fx:ORDERED-SIGNALS></fx:SIGNAL-GROUP></fx:SIGNAL-GROUPS>");
+            var pdus = new System.Xml.XmlDocument();
+            pdus.LoadXml(xml);
+            var ns = new System.Xml.XmlNamespaceManager(pdus.NameTable);
+            ns.AddNamespace("fx", "http://www.asam.net/xml/fbx");
+            var pduList = pdus.CreateElement("fx", "PDUS", "http://www.asam.net/xml/fbx");
+            pdus.SelectSingleNode("//fx:ELEMENTS", ns).AppendChild(pduList);
+            foreach (System.Xml.XmlElement frame in pdus.SelectNodes("//fx:FRAME", ns))
+            {
+                var pdu = (System.Xml.XmlElement)pduList.AppendChild(pdus.CreateElement("fx", "PDU", "http://www.asam.net/xml/fbx"));
+                pdu.SetAttribute("ID", "PDU_" + frame.GetAttribute("ID"));
+                pdu.AppendChild(frame.SelectSingleNode("fx:SIGNAL-INSTANCES", ns));
+                var instances = frame.AppendChild(pdus.CreateElement("fx", "PDU-INSTANCES", "http://www.asam.net/xml/fbx"));
+                var instance = instances.AppendChild(pdus.CreateElement("fx", "PDU-INSTANCE", "http://www.asam.net/xml/fbx"));
+                instance.AppendChild(pdus.CreateElement("fx", "BIT-POSITION", "http://www.asam.net/xml/fbx")).InnerText = "0";
+                ((System.Xml.XmlElement)instance.AppendChild(pdus.CreateElement("fx", "PDU-REF", "http://www.asam.net/xml/fbx"))).SetAttribute("ID-REF", pdu.GetAttribute("ID"));
+            }
+            foreach (string file in new[] { xml, pdus.OuterXml })
+            {
+                string path = Path.Combine(Path.GetTempPath(), "network-" + Guid.NewGuid() + ".xml");
+                File.WriteAllText(path, file);
+                try
+                {
+                    using (var app = new App())
+                    {
+                        var r = app.MenuBegin("loadFibexToolStripMenuItem");
+                        Ui.AnswerFileDialog(path);
+                        Ui.End(r);
+                        Assert.Equal(new[] { "WheelSpeedFL|WheelSpeeds|16|0|UInt16", "WheelSpeedFR|WheelSpeeds|16|16|UInt16" },
+                            Rows("SELECT ShortName, FrameName, BitLength, BitPosition, Coding FROM Signals WHERE FrameName = 'WheelSpeeds' ORDER BY Id"));
+                        Assert.Equal(7, Rows("SELECT Id FROM Signals").Count);
+                        Assert.Equal(new[] { "VehicleSpeed", "GatewayState", "BrakePressure", "BrakeLightOn", "DiagCounter", "WheelSpeedFL", "WheelSpeedFR" }, Nodes(app, "Signals"));
+                    }
+                }
+                finally { File.Delete(path); }
             }
         }
 
@@ -169,19 +229,24 @@ namespace FlexrRayAnalyzer.Tests
                     Grid(app, "dataGridViewTransmitFrames", 9));
                 Assert.Equal(new[] { "0|BrakeStatus_S[3]_B[0]_P[1]|Immediately|0|0|0", "1|WheelSpeeds_S[7]_B[0]_P[2]|Immediately|0|0|0" }, Rows("SELECT * FROM Triggers ORDER BY Id"));
 
+                // Added frames are numbered past the highest copied slot (7), so no slot or name is taken twice.
                 app.Click("buttonEditorAddFPGA");
-                Assert.Equal("Frame2|None|2|Both|0|1|No|No|2", Grid(app, "dataGridViewTransmitFrames", 9)[4]);
-                Assert.Equal("2|Frame2|Immediately|0|0|0", Rows("SELECT * FROM Triggers WHERE FrameName = 'Frame2'").Single());
+                Assert.Equal("Frame8|None|8|Both|0|1|No|No|2", Grid(app, "dataGridViewTransmitFrames", 9)[4]);
+                Assert.Equal("8|Frame8|Immediately|0|0|0", Rows("SELECT * FROM Triggers WHERE FrameName = 'Frame8'").Single());
 
                 SelectRow(app, 4);
-                Assert.Equal("Frame2|2|No|2", Boxes(app, "textBoxEditorFPGA", "FrameName", "SlotId", "Dynamic", "Length"));
+                Assert.Equal("Frame8|8|No|2", Boxes(app, "textBoxEditorFPGA", "FrameName", "SlotId", "Dynamic", "Length"));
                 Assert.True(Ui.Run(() => app.Get<RadioButton>("radioButtonTriggerImmediately").Checked));
                 Use<RadioButton>(app, "radioButtonTriggerEveryOdd", b => b.Checked = true);
-                Assert.Equal("Every Odd Cycle", Rows("SELECT TriggerType FROM Triggers WHERE FrameName = 'Frame2'").Single());
+                Assert.Equal("Every Odd Cycle", Rows("SELECT TriggerType FROM Triggers WHERE FrameName = 'Frame8'").Single());
                 Use<RadioButton>(app, "radioButtonTriggerMacroAndCycle", b => b.Checked = true);
                 app.Type("textBoxTriggerMacrotick", "1200");
                 app.Type("textBoxTriggerCycle", "5");
-                Assert.Equal("Macrotick and Cycle|1200|5", Rows("SELECT TriggerType, Macrotick, Cycle FROM Triggers WHERE FrameName = 'Frame2'").Single());
+                Assert.Equal("Macrotick and Cycle|1200|5", Rows("SELECT TriggerType, Macrotick, Cycle FROM Triggers WHERE FrameName = 'Frame8'").Single());
+                // Text that is no number is refused with a warning and stores nothing.
+                Assert.Contains("Error while parsing Macrotick", TypeRejected(app, "textBoxTriggerMacrotick", ""));
+                Assert.Contains("Error while parsing Cycle", TypeRejected(app, "textBoxTriggerCycle", "x"));
+                Assert.Equal("Macrotick and Cycle|1200|5", Rows("SELECT TriggerType, Macrotick, Cycle FROM Triggers WHERE FrameName = 'Frame8'").Single());
 
                 // Moving to another row and back shows the stored trigger again and writes nothing.
                 SelectRow(app, 2);
@@ -192,12 +257,13 @@ namespace FlexrRayAnalyzer.Tests
                 Assert.Equal(new[] { "Immediately|0|0", "Immediately|0|0", "Macrotick and Cycle|1200|5" }, Rows("SELECT TriggerType, Macrotick, Cycle FROM Triggers ORDER BY Id"));
 
                 app.Click("buttonEditorAddMCU");
-                Assert.Equal("Frame3|MCU|3|Both|0|1|No|No|2", Grid(app, "dataGridViewTransmitFrames", 9)[5]);
+                Assert.Equal("Frame9|MCU|9|Both|0|1|No|No|2", Grid(app, "dataGridViewTransmitFrames", 9)[5]);
+                Assert.Equal(new[] { "1", "5", "3", "7", "8", "9" }, Grid(app, "dataGridViewTransmitFrames", 3).Select(row => row.Split('|')[2]));
                 Assert.Equal(3, Rows("SELECT Id FROM Triggers").Count);
                 SelectRow(app, 5);
-                Assert.Equal("Frame3|3|No", Boxes(app, "textBoxEditorMCU", "FrameName", "SlotId", "Dynamic"));
+                Assert.Equal("Frame9|9|No", Boxes(app, "textBoxEditorMCU", "FrameName", "SlotId", "Dynamic"));
                 app.Click("buttonEditorDelete");
-                Assert.Equal(new[] { "GatewayStatus_S[1]_B[0]_P[1]", "GatewayDiag_S[5]_B[1]_P[4]", "BrakeStatus_S[3]_B[0]_P[1]", "WheelSpeeds_S[7]_B[0]_P[2]", "Frame2" },
+                Assert.Equal(new[] { "GatewayStatus_S[1]_B[0]_P[1]", "GatewayDiag_S[5]_B[1]_P[4]", "BrakeStatus_S[3]_B[0]_P[1]", "WheelSpeeds_S[7]_B[0]_P[2]", "Frame8" },
                     Grid(app, "dataGridViewTransmitFrames", 1));
             }
         }
