@@ -182,48 +182,54 @@ namespace FlexrRayAnalyzer
                 cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
 
                 // Display parameter data from FPGA selected
-                conn.Open();
-                SqlDataReader reader = cmd.ExecuteReader();
-                while (reader.Read())
+                try
                 {
-                    //Populate tab fields for FPGA
-                    //Note that FPGAs values are accessed as ints
-                    textBoxFPGAMicroPerCycle.Text = reader.GetInt32(0).ToString();
-                    // Without a loaded FIBEX, the stored ECU mapping is shown as index 0, which
-                    // the mapping handler treats as None.
-                    if (stateMachine.FibexLoaded())
+                    conn.Open();
+                    SqlDataReader reader = cmd.ExecuteReader();
+                    while (reader.Read())
                     {
-                        // The stored ECUMapping is used directly as a combo index. It must stay
-                        // within the combo's item count, or setting it throws.
-                        comboBoxFPGAECUMapping.SelectedIndex = reader.GetInt32(1);         
-                    }
-                    else
-                    {
-                        comboBoxFPGAECUMapping.SelectedIndex = 0;
-                    }
-                    comboBoxFPGAInterfaceMapping.SelectedIndex = reader.GetInt32(2);
-                    textBoxFPGAAllowPassiveToActive.Text = reader.GetInt32(3).ToString();
-                    textBoxFPGAListenTimeout.Text = reader.GetInt32(4).ToString();
-                    textBoxFPGACASRxLowMax.Text = reader.GetInt32(5).ToString();
-                    textBoxFPGAWakeupPattern.Text = reader.GetInt32(6).ToString();
-                    textBoxFPGAMicroInitialOffsetA.Text = reader.GetInt32(7).ToString();
-                    textBoxFPGAMicroInitialOffsetB.Text = reader.GetInt32(8).ToString();
-                    textBoxFPGAMacroInitialOffsetA.Text = reader.GetInt32(9).ToString();
-                    textBoxFPGAMacroInitialOffsetB.Text = reader.GetInt32(10).ToString();
-                    textBoxFPGAOffsetCorrectionOut.Text = reader.GetInt32(11).ToString();
-                    textBoxFPGARateCorrectionOut.Text = reader.GetInt32(12).ToString();
-                    textBoxFPGAExternOffsetCorrection.Text = reader.GetInt32(13).ToString();
-                    textBoxFPGAExternRateCorrection.Text = reader.GetInt32(14).ToString();
-                    textBoxFPGAClusterDriftDamping.Text = reader.GetInt32(15).ToString();
-                    textBoxFPGADecodingCorrection.Text = reader.GetInt32(16).ToString();
-                    textBoxFPGAAcceptedStartupRange.Text = reader.GetInt32(17).ToString();
-                    textBoxFPGAMaxDrift.Text = reader.GetInt32(18).ToString();
-                    textBoxFPGADelayCompensationA.Text = reader.GetInt32(19).ToString();
-                    textBoxFPGADelayCompensationB.Text = reader.GetInt32(20).ToString();
+                        //Populate tab fields for FPGA
+                        //Note that FPGAs values are accessed as ints
+                        textBoxFPGAMicroPerCycle.Text = reader.GetInt32(0).ToString();
+                        // Without a loaded FIBEX, the stored ECU mapping is shown as index 0, which
+                        // the mapping handler treats as None.
+                        if (stateMachine.FibexLoaded())
+                        {
+                            // The stored ECUMapping is used directly as a combo index. It must stay
+                            // within the combo's item count, or setting it throws.
+                            comboBoxFPGAECUMapping.SelectedIndex = reader.GetInt32(1);         
+                        }
+                        else
+                        {
+                            comboBoxFPGAECUMapping.SelectedIndex = 0;
+                        }
+                        comboBoxFPGAInterfaceMapping.SelectedIndex = reader.GetInt32(2);
+                        textBoxFPGAAllowPassiveToActive.Text = reader.GetInt32(3).ToString();
+                        textBoxFPGAListenTimeout.Text = reader.GetInt32(4).ToString();
+                        textBoxFPGACASRxLowMax.Text = reader.GetInt32(5).ToString();
+                        textBoxFPGAWakeupPattern.Text = reader.GetInt32(6).ToString();
+                        textBoxFPGAMicroInitialOffsetA.Text = reader.GetInt32(7).ToString();
+                        textBoxFPGAMicroInitialOffsetB.Text = reader.GetInt32(8).ToString();
+                        textBoxFPGAMacroInitialOffsetA.Text = reader.GetInt32(9).ToString();
+                        textBoxFPGAMacroInitialOffsetB.Text = reader.GetInt32(10).ToString();
+                        textBoxFPGAOffsetCorrectionOut.Text = reader.GetInt32(11).ToString();
+                        textBoxFPGARateCorrectionOut.Text = reader.GetInt32(12).ToString();
+                        textBoxFPGAExternOffsetCorrection.Text = reader.GetInt32(13).ToString();
+                        textBoxFPGAExternRateCorrection.Text = reader.GetInt32(14).ToString();
+                        textBoxFPGAClusterDriftDamping.Text = reader.GetInt32(15).ToString();
+                        textBoxFPGADecodingCorrection.Text = reader.GetInt32(16).ToString();
+                        textBoxFPGAAcceptedStartupRange.Text = reader.GetInt32(17).ToString();
+                        textBoxFPGAMaxDrift.Text = reader.GetInt32(18).ToString();
+                        textBoxFPGADelayCompensationA.Text = reader.GetInt32(19).ToString();
+                        textBoxFPGADelayCompensationB.Text = reader.GetInt32(20).ToString();
 
+                    }
+                    reader.Close();
                 }
-                reader.Close();
-                conn.Close();
+                finally
+                {
+                    conn.Close();
+                }
             }
             else if(treeView1.SelectedNode.Parent.Name.Equals("ECUs"))
             {
@@ -295,57 +301,62 @@ namespace FlexrRayAnalyzer
                 dataGridViewFrameSignals.Rows.Clear();
                 
                 SqlConnection conn = new SqlConnection(Properties.Settings.Default.FlexRayDBConnectionString);
-                conn.Open();
-
-                // Fill in Signal data table
-                string query = "SELECT ShortName,BitLength,BitPosition,Coding FROM Signals WHERE FrameName = @frameName";
-                SqlCommand cmd = new SqlCommand(query, conn);
-
-                //Trim to frame name from tree node. All node text concat with "_S[##]"
-                string nodeText = treeView1.SelectedNode.Text;
-                // Frame node text is expected to hold "_S[" followed by a suffix. IndexOf returns
-                // -1 when it is absent, and Substring then throws.
-                int index = nodeText.IndexOf("_S[");
-                string frameName = nodeText.Substring(0, index);
-
-                // Signals are looked up by the bare frame name. Every repeated occurrence of that
-                // frame therefore lists the same signals.
-                cmd.Parameters.Add("@frameName", System.Data.SqlDbType.NVarChar).Value = frameName; //we only need the main part because we are searching. repeat occurance will have more frames
-                SqlDataReader reader = cmd.ExecuteReader();
-
-                while (reader.Read())
+                try
                 {
-                    // Populate dataGridView with rows from table
-                    dataGridViewFrameSignals.Rows.Add(reader.GetString(0),
-                                                     reader.GetInt32(1),
-                                                     reader.GetInt32(2),
-                                                     reader.GetString(3));
+                    conn.Open();
+
+                    // Fill in Signal data table
+                    string query = "SELECT ShortName,BitLength,BitPosition,Coding FROM Signals WHERE FrameName = @frameName";
+                    SqlCommand cmd = new SqlCommand(query, conn);
+
+                    //Trim to frame name from tree node. All node text concat with "_S[##]"
+                    string nodeText = treeView1.SelectedNode.Text;
+                    // Frame node text is expected to hold "_S[" followed by a suffix. IndexOf returns
+                    // -1 when it is absent, and Substring then throws.
+                    int index = nodeText.IndexOf("_S[");
+                    string frameName = nodeText.Substring(0, index);
+
+                    // Signals are looked up by the bare frame name. Every repeated occurrence of that
+                    // frame therefore lists the same signals.
+                    cmd.Parameters.Add("@frameName", System.Data.SqlDbType.NVarChar).Value = frameName; //we only need the main part because we are searching. repeat occurance will have more frames
+                    SqlDataReader reader = cmd.ExecuteReader();
+
+                    while (reader.Read())
+                    {
+                        // Populate dataGridView with rows from table
+                        dataGridViewFrameSignals.Rows.Add(reader.GetString(0),
+                                                         reader.GetInt32(1),
+                                                         reader.GetInt32(2),
+                                                         reader.GetString(3));
+                    }
+                    reader.Close();
+
+                    //Fill in frame details
+                    query = "SELECT ShortName,FrameType,ByteLength,SlotId,SourceECU,CyclePeriod,BaseCycle,Monitored,Channel FROM Frames WHERE ExtendedName = @name";
+                    cmd = new SqlCommand(query, conn);
+
+                    //Set command parameter
+                    cmd.Parameters.Add("@name", System.Data.SqlDbType.NVarChar).Value = treeView1.SelectedNode.Text;
+                    reader = cmd.ExecuteReader();
+                    while(reader.Read())
+                    {
+                        textBoxFrameShortName.Text = reader.GetString(0);
+                        textBoxFrameFrameType.Text = reader.GetString(1);
+                        textBoxFrameByteLength.Text = reader.GetInt32(2).ToString();
+                        textBoxFrameSlotID.Text = reader.GetInt32(3).ToString();
+                        textBoxFrameSourceECU.Text = reader.GetString(4);
+                        textBoxFrameCyclePeriod.Text = reader.GetInt32(5).ToString();
+                        textBoxFrameBaseCycle.Text = reader.GetInt32(6).ToString();
+                        // Monitored is stored as text, and only the exact string "Yes" checks the box.
+                        checkBoxMonitored.Checked = reader.GetString(7).Equals("Yes") ? true : false;
+                        comboBoxFrameChannel.Text = reader.GetString(8);
+                    }
+                    reader.Close();
                 }
-                reader.Close();
-
-                //Fill in frame details
-                query = "SELECT ShortName,FrameType,ByteLength,SlotId,SourceECU,CyclePeriod,BaseCycle,Monitored,Channel FROM Frames WHERE ExtendedName = @name";
-                cmd = new SqlCommand(query, conn);
-
-                //Set command parameter
-                cmd.Parameters.Add("@name", System.Data.SqlDbType.NVarChar).Value = treeView1.SelectedNode.Text;
-                reader = cmd.ExecuteReader();
-                while(reader.Read())
+                finally
                 {
-                    textBoxFrameShortName.Text = reader.GetString(0);
-                    textBoxFrameFrameType.Text = reader.GetString(1);
-                    textBoxFrameByteLength.Text = reader.GetInt32(2).ToString();
-                    textBoxFrameSlotID.Text = reader.GetInt32(3).ToString();
-                    textBoxFrameSourceECU.Text = reader.GetString(4);
-                    textBoxFrameCyclePeriod.Text = reader.GetInt32(5).ToString();
-                    textBoxFrameBaseCycle.Text = reader.GetInt32(6).ToString();
-                    // Monitored is stored as text, and only the exact string "Yes" checks the box.
-                    checkBoxMonitored.Checked = reader.GetString(7).Equals("Yes") ? true : false;
-                    comboBoxFrameChannel.Text = reader.GetString(8);
+                    conn.Close();
                 }
-                reader.Close();
-
-                conn.Close();
             }
             else if(treeView1.SelectedNode.Parent.Name.Equals("Signals")) //Load all node info from node selection
             {

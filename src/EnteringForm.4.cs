@@ -36,10 +36,16 @@ namespace FlexrRayAnalyzer
                     // the SQL string.
                     pdCASRxLowMax.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     // A new connection is opened and closed for each keystroke. If ExecuteNonQuery
-                    // throws, the Close call below is never reached.
-                    dbConnection.Open();
-                    pdCASRxLowMax.ExecuteNonQuery();
-                    dbConnection.Close();
+                    // throws, the finally below still closes it.
+                    try
+                    {
+                        dbConnection.Open();
+                        pdCASRxLowMax.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        dbConnection.Close();
+                    }
                 }
                 else
                 {

@@ -37,9 +37,15 @@ namespace FlexrRayAnalyzer
                     cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
                     cmd.Parameters.Add("@value", SqlDbType.Int).Value = value;
 
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                    conn.Close();
+                    try
+                    {
+                        conn.Open();
+                        cmd.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        conn.Close();
+                    }
                 }
                 else
                 {
@@ -389,90 +395,96 @@ namespace FlexrRayAnalyzer
                 String sql = "SELECT pMicroPerCycle,pAllowPassiveToActive,pdListenTimeout,pWakeupPattern,\r\n                                 pMicroInitialOffsetA,pMicroInitialOffsetB,pMacroInitialOffsetA,pMacroInitialOffsetB,pOffsetCorrectionOut,\r\n                                 pRateCorrectionOut,pExternOffsetCorrection,pExternRateCorrection,pClusterDriftDamping,pDecodingCorrection,\r\n                                pdAcceptedStartupRange,pdMaxDrift,pDelayCompensationA,pDelayCompensationB,pLatestTx FROM ECUs WHERE Id = @id";
 
                 SqlCommand cmd = new SqlCommand(sql, conn);
-                conn.Open();
-
-                // The combo index is one ahead of the ECU Id, so the @id parameter is added only
-                // in this branch, where index-1 is at least 0. The command built above is never
-                // executed when index is 0.
-                if (index > 0)
+                try
                 {
-                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = index-1;
-                    SqlDataReader reader = cmd.ExecuteReader();
-                    // Id selects one row, so this loop fills the boxes once. If no row has that
-                    // Id, the MCU boxes keep whatever values they showed before.
-                    while (reader.Read())
-                    {
-                        // Column ordinals follow the SELECT list, so adding, removing or
-                        // reordering a column there means renumbering every GetInt32 call below.
-                        // GetInt32 throws on a NULL column, so every selected column must hold a
-                        // value for this row.
-                        textBoxMCUMicroPerCycle.Text = reader.GetInt32(0).ToString();
-                        textBoxMCUAllowPassiveToActive.Text = reader.GetInt32(1).ToString();
-                        textBoxMCUListenTimeout.Text = reader.GetInt32(2).ToString();
-                        textBoxMCUWakeupPattern.Text = reader.GetInt32(3).ToString();
-                        textBoxMCUMicroInitialOffsetA.Text = reader.GetInt32(4).ToString();
-                        textBoxMCUMicroInitialOffsetB.Text = reader.GetInt32(5).ToString();
-                        textBoxMCUMacroInitialOffsetA.Text = reader.GetInt32(6).ToString();
-                        textBoxMCUMacroInitialOffsetB.Text = reader.GetInt32(7).ToString();
-                        textBoxMCUOffsetCorrectionOut.Text = reader.GetInt32(8).ToString();
-                        textBoxMCURateCorrectionOut.Text = reader.GetInt32(9).ToString();
-                        textBoxMCUExternOffsetCorrection.Text = reader.GetInt32(10).ToString();
-                        textBoxMCUExternRateCorrection.Text = reader.GetInt32(11).ToString();
-                        textBoxMCUClusterDriftDamping.Text = reader.GetInt32(12).ToString();
-                        textBoxMCUDecodingCorrection.Text = reader.GetInt32(13).ToString();
-                        textBoxMCUAcceptedStartupRange.Text = reader.GetInt32(14).ToString();
-                        textBoxMCUMaxDrift.Text = reader.GetInt32(15).ToString();
-                        textBoxMCUDelayCompensationA.Text = reader.GetInt32(16).ToString();
-                        textBoxMCUDelayCompensationB.Text = reader.GetInt32(17).ToString();
-                        textBoxMCULatestTx.Text = reader.GetInt32(18).ToString();
-                    }
-                    // The reader must be closed before the same connection runs the UPDATEs below;
-                    // without Multiple Active Result Sets, running a command while a reader is
-                    // open on the connection fails.
-                    reader.Close();
+                    conn.Open();
 
-                    // Frames store their source unit by name, not by Id, so the name is taken from
-                    // the tree node with the same index-1 position. The tree order and the combo
-                    // order must therefore agree.
-                    sql = "UPDATE Frames SET Mapping = @map, MappingType = @type WHERE SourceECU = @ecu";
-                    cmd = new SqlCommand(sql, conn);
-                    cmd.Parameters.Add("@map", SqlDbType.NVarChar).Value = "MCU";
-                    cmd.Parameters.Add("@type", SqlDbType.NVarChar).Value = "MCU";
-                    cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[index-1].Text;
-                    cmd.ExecuteNonQuery();
-
-                    // This UPDATE runs after the first one, so the new unit's frames, just set to
-                    // 'MCU', are excluded by SourceECU <> @ecu. Only frames left over from an
-                    // earlier mapping are reset to "None". If the two statements were swapped,
-                    // stale frames would be cleared just the same, because the new unit's frames
-                    // are excluded by name either way.
-                    sql = "UPDATE Frames SET Mapping = @map, MappingType = @type WHERE Mapping = 'MCU' and SourceECU <> @ecu";
-                    cmd = new SqlCommand(sql, conn);
-                    cmd.Parameters.Add("@map", SqlDbType.NVarChar).Value = "None";
-                    cmd.Parameters.Add("@type", SqlDbType.NVarChar).Value = "None";
-                    cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[index-1].Text;
-                    cmd.ExecuteNonQuery();
-                }
-                else
-                {
-                    // With "no unit" chosen, only the frames of the previously chosen unit are
-                    // reset. The Count check keeps the indexer from throwing when the tree has no
-                    // units at all.
-                    if (treeView1.Nodes[5].Nodes.Count > 0)
+                    // The combo index is one ahead of the ECU Id, so the @id parameter is added only
+                    // in this branch, where index-1 is at least 0. The command built above is never
+                    // executed when index is 0.
+                    if (index > 0)
                     {
+                        cmd.Parameters.Add("@id", SqlDbType.Int).Value = index-1;
+                        SqlDataReader reader = cmd.ExecuteReader();
+                        // Id selects one row, so this loop fills the boxes once. If no row has that
+                        // Id, the MCU boxes keep whatever values they showed before.
+                        while (reader.Read())
+                        {
+                            // Column ordinals follow the SELECT list, so adding, removing or
+                            // reordering a column there means renumbering every GetInt32 call below.
+                            // GetInt32 throws on a NULL column, so every selected column must hold a
+                            // value for this row.
+                            textBoxMCUMicroPerCycle.Text = reader.GetInt32(0).ToString();
+                            textBoxMCUAllowPassiveToActive.Text = reader.GetInt32(1).ToString();
+                            textBoxMCUListenTimeout.Text = reader.GetInt32(2).ToString();
+                            textBoxMCUWakeupPattern.Text = reader.GetInt32(3).ToString();
+                            textBoxMCUMicroInitialOffsetA.Text = reader.GetInt32(4).ToString();
+                            textBoxMCUMicroInitialOffsetB.Text = reader.GetInt32(5).ToString();
+                            textBoxMCUMacroInitialOffsetA.Text = reader.GetInt32(6).ToString();
+                            textBoxMCUMacroInitialOffsetB.Text = reader.GetInt32(7).ToString();
+                            textBoxMCUOffsetCorrectionOut.Text = reader.GetInt32(8).ToString();
+                            textBoxMCURateCorrectionOut.Text = reader.GetInt32(9).ToString();
+                            textBoxMCUExternOffsetCorrection.Text = reader.GetInt32(10).ToString();
+                            textBoxMCUExternRateCorrection.Text = reader.GetInt32(11).ToString();
+                            textBoxMCUClusterDriftDamping.Text = reader.GetInt32(12).ToString();
+                            textBoxMCUDecodingCorrection.Text = reader.GetInt32(13).ToString();
+                            textBoxMCUAcceptedStartupRange.Text = reader.GetInt32(14).ToString();
+                            textBoxMCUMaxDrift.Text = reader.GetInt32(15).ToString();
+                            textBoxMCUDelayCompensationA.Text = reader.GetInt32(16).ToString();
+                            textBoxMCUDelayCompensationB.Text = reader.GetInt32(17).ToString();
+                            textBoxMCULatestTx.Text = reader.GetInt32(18).ToString();
+                        }
+                        // The reader must be closed before the same connection runs the UPDATEs below;
+                        // without Multiple Active Result Sets, running a command while a reader is
+                        // open on the connection fails.
+                        reader.Close();
+
+                        // Frames store their source unit by name, not by Id, so the name is taken from
+                        // the tree node with the same index-1 position. The tree order and the combo
+                        // order must therefore agree.
                         sql = "UPDATE Frames SET Mapping = @map, MappingType = @type WHERE SourceECU = @ecu";
+                        cmd = new SqlCommand(sql, conn);
+                        cmd.Parameters.Add("@map", SqlDbType.NVarChar).Value = "MCU";
+                        cmd.Parameters.Add("@type", SqlDbType.NVarChar).Value = "MCU";
+                        cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[index-1].Text;
+                        cmd.ExecuteNonQuery();
+
+                        // This UPDATE runs after the first one, so the new unit's frames, just set to
+                        // 'MCU', are excluded by SourceECU <> @ecu. Only frames left over from an
+                        // earlier mapping are reset to "None". If the two statements were swapped,
+                        // stale frames would be cleared just the same, because the new unit's frames
+                        // are excluded by name either way.
+                        sql = "UPDATE Frames SET Mapping = @map, MappingType = @type WHERE Mapping = 'MCU' and SourceECU <> @ecu";
                         cmd = new SqlCommand(sql, conn);
                         cmd.Parameters.Add("@map", SqlDbType.NVarChar).Value = "None";
                         cmd.Parameters.Add("@type", SqlDbType.NVarChar).Value = "None";
-                        // If the earlier selection was also 0, the ternary uses 1, so (1)-1 = 0
-                        // and child 0's frames are reset. For example, previousECUMCUIndex = 3
-                        // resets the frames of child 2, and previousECUMCUIndex = 0 resets child
-                        // 0.
-                        cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[(previousECUMCUIndex == 0?1:previousECUMCUIndex)-1].Text;
-                        cmd.ExecuteNonQuery();    
+                        cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[index-1].Text;
+                        cmd.ExecuteNonQuery();
+                    }
+                    else
+                    {
+                        // With "no unit" chosen, only the frames of the previously chosen unit are
+                        // reset. The Count check keeps the indexer from throwing when the tree has no
+                        // units at all.
+                        if (treeView1.Nodes[5].Nodes.Count > 0)
+                        {
+                            sql = "UPDATE Frames SET Mapping = @map, MappingType = @type WHERE Mapping = 'MCU' and SourceECU = @ecu";
+                            cmd = new SqlCommand(sql, conn);
+                            cmd.Parameters.Add("@map", SqlDbType.NVarChar).Value = "None";
+                            cmd.Parameters.Add("@type", SqlDbType.NVarChar).Value = "None";
+                            // If the earlier selection was also 0, the ternary uses 1, so (1)-1 = 0
+                            // and child 0 is looked at. For example, previousECUMCUIndex = 3 resets
+                            // the frames of child 2. Only frames still mapped to the MCU are reset,
+                            // so child 0's frames keep an FPGA mapping when no unit was chosen before.
+                            cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[(previousECUMCUIndex == 0?1:previousECUMCUIndex)-1].Text;
+                            cmd.ExecuteNonQuery();    
+                        }
                     }
                 }
-                conn.Close();
+                finally
+                {
+                    conn.Close();
+                }
                 // The yellow background stays until the box is clicked, where its MouseClick
                 // handler turns it white again.
                 textBoxMCUCASRxLowMax.BackColor = Color.Yellow;
@@ -507,9 +519,15 @@ namespace FlexrRayAnalyzer
                 SqlCommand cmd = new SqlCommand(sql, conn);
                 cmd.Parameters.Add("@value", SqlDbType.NVarChar).Value = ((System.Windows.Forms.TextBox)sender).Text;
                 cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                conn.Open();
-                cmd.ExecuteNonQuery();
-                conn.Close();
+                try
+                {
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    conn.Close();
+                }
             }
         }
 

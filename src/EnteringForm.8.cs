@@ -506,11 +506,16 @@ namespace FlexrRayAnalyzer
                 myCommand.Parameters.Add("@value", SqlDbType.NVarChar).Value = ((ComboBox)sender).SelectedItem.ToString();
 
                 //Open connection to SQL server
-                myConnection.Open();
+                try
+                {
+                    myConnection.Open();
 
-                myCommand.ExecuteNonQuery();
-
-                myConnection.Close();
+                    myCommand.ExecuteNonQuery();
+                }
+                finally
+                {
+                    myConnection.Close();
+                }
             }
         }
 

@@ -169,6 +169,11 @@ namespace FlexrRayAnalyzer
                 {
                     MessageBox.Show(ex.Message, "Could not read file from disk", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 }
+                finally
+                {
+                    if (myStream != null)
+                        myStream.Close();
+                }
             }
         }
 
@@ -294,6 +299,7 @@ namespace FlexrRayAnalyzer
             if(openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 //read the config file and send it to the fpga
+                FileStream fpgaFileStream = null;
                 try
                 {
                     // Any open status form is closed first, because the design it shows is about
@@ -305,7 +311,7 @@ namespace FlexrRayAnalyzer
                     }
 
                     ShowLoadingWindow("Sending File. Please Wait...");
-                    FileStream fpgaFileStream = new FileStream(openFileDialog1.FileName.ToString(), FileMode.Open, FileAccess.Read);
+                    fpgaFileStream = new FileStream(openFileDialog1.FileName.ToString(), FileMode.Open, FileAccess.Read);
                     UInt32 lengthOfFile = Convert.ToUInt32(fpgaFileStream.Length);
                     // Packets carry at most 256 payload bytes, so the count rounds up. For
                     // example, a 600-byte file gives 3 packets of 256, 256 and 88 bytes.
@@ -334,8 +340,8 @@ namespace FlexrRayAnalyzer
                     if(!fibexSendNext.WaitOne(new TimeSpan(0,0,2),false))
                     {
                         MessageBox.Show("Target not responding. Sending Failed","Sending error",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
-                        // Returning here skips fpgaFileStream.Close(), so the file stays open
-                        // until the stream is finalized.
+                        // Returning here skips fpgaFileStream.Close(); the finally below closes
+                        // the file.
                         return;
                     }
                     else
@@ -401,6 +407,11 @@ namespace FlexrRayAnalyzer
                 catch
                 {
                     MessageBox.Show("Unknown error reading a design file!", "File reading Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                }
+                finally
+                {
+                    if (fpgaFileStream != null)
+                        fpgaFileStream.Close();
                 }
             }
         }

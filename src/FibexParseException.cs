@@ -17,6 +17,6 @@ namespace FlexrRayAnalyzer
         // A constructor is needed for serialization when an exception propagates from a remoting server to the client.  
         protected FibexParseException(System.Runtime.Serialization.SerializationInfo info,
                                       System.Runtime.Serialization.StreamingContext context)
-        { }
+            : base(info, context) { }
     }
 }
