@@ -520,7 +520,7 @@ namespace FlexrRayAnalyzer
 
         private void buttonFPGASend_Click(object sender, EventArgs e)
         {
-            if (comboBoxFPGAFrameSelection.Items.Count > 0)
+            if (comboBoxFPGAFrameSelection.SelectedItem != null)
             {
                 string frameName = comboBoxFPGAFrameSelection.SelectedItem.ToString();
                 UInt32 frameData;
