@@ -109,7 +109,7 @@ namespace FlexrRayAnalyzer
                             // Parameters are only sent while the controller is PAIRED or
                             // PARAMS_CONFIGURED, so a configured controller can take new
                             // parameters again. In any other state nothing is sent and no message
-                            // is shown.
+                            // is shown; the reader and the connection are only closed.
                             if (stateMachines[comboBoxFPGASelection.SelectedIndex].State.Equals(FPGAStateMachine.States.PAIRED)
                                 || stateMachines[comboBoxFPGASelection.SelectedIndex].State.Equals(FPGAStateMachine.States.PARAMS_CONFIGURED))
                             {
@@ -255,6 +255,11 @@ namespace FlexrRayAnalyzer
                                     parentForm.clientTCP.SendData(buff);
                                 }                                
                             }
+                            else
+                            {
+                                fpgaConfigurations.Close();
+                                myConnection.Close();
+                            }
                             
                         }
                         break;
@@ -342,9 +347,8 @@ namespace FlexrRayAnalyzer
                                         SqlDataReader triggerConfigurations = mySqlCommand.ExecuteReader();
 
                                         // The result of Read is not checked, so a frame with no
-                                        // row in Triggers makes GetString throw. This reader and
-                                        // connection are never closed, and one connection is
-                                        // opened per sent row.
+                                        // row in Triggers makes GetString throw. One connection is
+                                        // opened per sent row and closed once its words are read.
                                         triggerConfigurations.Read();
 
                                         // Check triggertype cases and build the command accordingly                                        
@@ -431,6 +435,8 @@ namespace FlexrRayAnalyzer
                                                 }
                                             default:
                                                 {
+                                                    triggerConfigurations.Close();
+                                                    myConnection.Close();
                                                     MessageBox.Show("Unrecognized trigger type!", "Critical error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);                                                   
                                                     // An unknown trigger type aborts the whole loop.
                                                     // Rows already sent stay configured, and the status
@@ -438,6 +444,8 @@ namespace FlexrRayAnalyzer
                                                     return;
                                                 }                                            
                                         }
+                                        triggerConfigurations.Close();
+                                        myConnection.Close();
 
                                         // Build the frame configuration command
                                         
@@ -545,8 +553,7 @@ namespace FlexrRayAnalyzer
                                     triggerConfigurations.Read();
 
                                     // The startup frame must use the "Every Cycle" trigger,
-                                    // otherwise command 17 is not sent. As above, this reader and
-                                    // connection are left open.
+                                    // otherwise command 17 is not sent.
                                     if (!triggerConfigurations.GetString(0).Equals("Every Cycle"))
                                     {
                                         MessageBox.Show("The defined startup frame doesn't have the necessary Every Cycle trigger type!", "Wrong trigger type", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -562,6 +569,8 @@ namespace FlexrRayAnalyzer
                                             parentForm.clientTCP.SendData(buff);
                                         }
                                     }
+                                    triggerConfigurations.Close();
+                                    myConnection.Close();
                                 }
                             }
                             else

@@ -37,13 +37,23 @@ namespace FlexrRayAnalyzer.Tests
                 Assert.Equal("RX 0E 00 " + Words(4, 50, 5000, 60, 4981, 117, 116, 108, 109, 101, 110, 111, 4, 114, 9, 107, 106, 115, 118, 119,
                     7, 104, 60, 180, 55, 59, 301, 105, 103, 8, 10, 14, 102, 112, 113), Received(mark, "0E"));
 
-                mark = StandIns.BoardMark;
-                Execute(manager, 1);
-                Assert.Equal("Parameters and Frames Configured", Ui.Run(() => status.Text));
-                // Word 0: slot | length << 16 | startup-sync << 24 | both channels << 26 | trigger << 28, then the trigger words and the data.
-                Assert.Equal(new[] { "RX 0F 00 " + Words(0x1F080003) + " A1 B2 00 00 00 00 00 00",
-                    "RX 0F 00 " + Words(0x6C100007, 1200 | 5 << 16) + string.Concat(Enumerable.Repeat(" 00", 16)) },
-                    Lines(mark, "RX 0F", 2));
+                // With a pool of one connection, each frame's trigger lookup needs the one before it given back.
+                string connection = (string)Properties.Settings.Default["FlexRayDBConnectionString"];
+                Properties.Settings.Default["FlexRayDBConnectionString"] = connection + ";Max Pool Size=1;Connect Timeout=3";
+                try
+                {
+                    mark = StandIns.BoardMark;
+                    Execute(manager, 1);
+                    Assert.Equal("Parameters and Frames Configured", Ui.Run(() => status.Text));
+                    // Word 0: slot | length << 16 | startup-sync << 24 | both channels << 26 | trigger << 28, then the trigger words and the data.
+                    Assert.Equal(new[] { "RX 0F 00 " + Words(0x1F080003) + " A1 B2 00 00 00 00 00 00",
+                        "RX 0F 00 " + Words(0x6C100007, 1200 | 5 << 16) + string.Concat(Enumerable.Repeat(" 00", 16)) },
+                        Lines(mark, "RX 0F", 2));
+                }
+                finally
+                {
+                    Properties.Settings.Default["FlexRayDBConnectionString"] = connection;
+                }
 
                 Execute(manager, 2);
                 Ui.WaitFor(() => status.Text == "Active", "the coldstart confirmation");
