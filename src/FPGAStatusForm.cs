@@ -576,20 +576,8 @@ namespace FlexrRayAnalyzer
                             else
                             {
                                 MessageBox.Show("Frame configuration must be sent before trying to coldstart!", "Send frame configuration", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                                // This branch, where frames are not configured yet, still enables
-                                // the data panel and fills its frame list. It sets SelectedIndex
-                                // 0, which throws if no rows matched and the list is empty.
-                                // Repeating it adds the same names again.
-                                parentForm.panelFPGAData.Enabled = true;
-                                foreach (DataGridViewRow row in parentForm.dataGridViewTransmitFrames.Rows)
-                                {
-                                    if (row.Cells[1].Value.ToString().Equals(comboBoxFPGASelection.Text)) // Find it
-                                    {
-                                        // Add the buffer names in the data transmit panel
-                                        parentForm.comboBoxFPGAFrameSelection.Items.Add(row.Cells[0].Value);
-                                    }
-                                }
-                                parentForm.comboBoxFPGAFrameSelection.SelectedIndex = 0; // change index if more than one
+                                // The data panel is left as it is; its frame list is filled when
+                                // the board confirms a start (fpgaDispatcher, reply 18).
                             }
                         }
                         break;
@@ -831,25 +819,30 @@ namespace FlexrRayAnalyzer
                     }                                            
                     else if (cmd.command == 18)  // Coldstart
                     {
-                        // Reply code 18 marks a successful start into ACTIVE. This loop and the
-                        // combobox updates change parentForm controls directly from the dispatcher
-                        // thread, without Invoke.
+                        // Reply code 18 marks a successful start into ACTIVE. The loop and the
+                        // combobox updates change parentForm controls, so they run on the UI
+                        // thread through Invoke.
                         stateMachines[index].ProcessEvent(FPGAStateMachine.Events.activeConfReceived);
                         
                         // Change comboBoxFPGAFrameSelection value appending the frames associated with the controller
-                        foreach (DataGridViewRow row in parentForm.dataGridViewTransmitFrames.Rows)
+                        parentForm.Invoke((MethodInvoker)delegate
                         {
-                            // The rows are matched against the controller currently selected in
-                            // this form, not the one identified by index. They are the same only
-                            // if the selection has not changed.
-                            if (row.Cells[1].Value.ToString().Equals(comboBoxFPGASelection.Text)) // Find it
+                            foreach (DataGridViewRow row in parentForm.dataGridViewTransmitFrames.Rows)
                             {
-                                // Add the buffer names in the data transmit panel
-                                parentForm.comboBoxFPGAFrameSelection.Items.Add(row.Cells[0].Value);
+                                // The rows are matched against the controller identified by
+                                // index, whichever controller is selected in this form now.
+                                if (row.Cells[1].Value.ToString().Equals(comboBoxFPGASelection.Items[index].ToString())) // Find it
+                                {
+                                    // Add the buffer names in the data transmit panel
+                                    parentForm.comboBoxFPGAFrameSelection.Items.Add(row.Cells[0].Value);
+                                }
                             }
-                        }
-                        parentForm.comboBoxFPGAFrameSelection.SelectedIndex = 0; // change index if more than one
-                        parentForm.panelFPGAData.Enabled = true;                                                
+                            if (parentForm.comboBoxFPGAFrameSelection.Items.Count > 0)   // index protection
+                            {
+                                parentForm.comboBoxFPGAFrameSelection.SelectedIndex = 0; // change index if more than one
+                            }
+                            parentForm.panelFPGAData.Enabled = true;
+                        });
 
                         // Change the state name of the status panel                        
                         UpdateTextAndColor u = new UpdateTextAndColor(updateTextAndColor);

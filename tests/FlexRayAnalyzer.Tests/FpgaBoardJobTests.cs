@@ -23,6 +23,16 @@ namespace FlexrRayAnalyzer.Tests
             {
                 var manager = Prepare(app, 0);
                 var status = Part<Label>(manager, "labelFPGAControllerStatus");
+                var frames = app.Get<ComboBox>("comboBoxFPGAFrameSelection");
+                var data = app.Get<Panel>("panelFPGAData");
+                // A coldstart before the frames are configured is refused and leaves the data panel as it was.
+                Assert.Contains("Frame configuration must be sent before trying to coldstart!", ExecuteAnswered(manager, 2));
+                Assert.Equal(0, Ui.Run(() => frames.Items.Count));
+                Assert.False(Ui.Run(() => data.Enabled));
+                // The frame list is changed on the UI thread, also when the board's reply brings the change.
+                int uiThread = Ui.Run(() => Thread.CurrentThread.ManagedThreadId);
+                bool offUiThread = false;
+                Ui.Run(() => { frames.SelectedIndexChanged += (s, e) => offUiThread |= Thread.CurrentThread.ManagedThreadId != uiThread; });
                 Ui.Run(() => { app.Get<ComboBox>("comboBoxBitRate").SelectedIndex = 2; });
                 // Distinct values 101..119 in the FPGAs columns, in table order after ECUMapping.
                 Rows("UPDATE FPGAs SET pMicroPerCycle = 101, pAllowPassiveToActive = 102, pdListenTimeout = 103, pdCASRxLowMax = 104, pWakeupPattern = 105, " +
@@ -57,14 +67,15 @@ namespace FlexrRayAnalyzer.Tests
 
                 Execute(manager, 2);
                 Ui.WaitFor(() => status.Text == "Active", "the coldstart confirmation");
-                Assert.Equal(new object[] { "BrakeStatus_S[3]_B[0]_P[1]", "WheelSpeeds_S[7]_B[0]_P[2]" }, Ui.Run(() => app.Get<ComboBox>("comboBoxFPGAFrameSelection").Items.Cast<object>().ToArray()));
-                Assert.True(Ui.Run(() => app.Get<Panel>("panelFPGAData").Enabled));
+                Assert.Equal(new object[] { "BrakeStatus_S[3]_B[0]_P[1]", "WheelSpeeds_S[7]_B[0]_P[2]" }, Ui.Run(() => frames.Items.Cast<object>().ToArray()));
+                Assert.True(Ui.Run(() => data.Enabled));
+                Assert.False(offUiThread);
 
                 mark = StandIns.BoardMark;
                 Execute(manager, 4);
                 Assert.Equal("Stopped", Ui.Run(() => status.Text));
                 Assert.Equal("RX 13 00", Received(mark, "13"));
-                Assert.False(Ui.Run(() => app.Get<Panel>("panelFPGAData").Enabled));
+                Assert.False(Ui.Run(() => data.Enabled));
             }
         }
 
@@ -175,6 +186,18 @@ namespace FlexrRayAnalyzer.Tests
             var actions = Part<ComboBox>(manager, "comboBoxFPGAActionSelection");
             Ui.Run(() => { actions.SelectedIndex = action; });
             Ui.Raise(Part<Button>(manager, "buttonExecuteFPGACommand"), "OnClick");
+        }
+
+        /// <summary>Like Execute, for an action the manager answers with a message box; returns the box's text after answering it.</summary>
+        static string ExecuteAnswered(FPGAStatusForm manager, int action)
+        {
+            var actions = Part<ComboBox>(manager, "comboBoxFPGAActionSelection");
+            Ui.Run(() => { actions.SelectedIndex = action; });
+            var button = Part<Button>(manager, "buttonExecuteFPGACommand");
+            var r = Ui.Begin(() => Ui.Raise(button, "OnClick"));
+            string box = Ui.AnswerMessageBox();
+            Ui.End(r);
+            return box;
         }
 
         static T Part<T>(Form form, string name) where T : Control { return Ui.Run(() => (T)form.Controls.Find(name, true)[0]); }
