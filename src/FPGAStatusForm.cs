@@ -109,7 +109,7 @@ namespace FlexrRayAnalyzer
                             // Parameters are only sent while the controller is PAIRED or
                             // PARAMS_CONFIGURED, so a configured controller can take new
                             // parameters again. In any other state nothing is sent and no message
-                            // is shown.
+                            // is shown; the reader and the connection are only closed.
                             if (stateMachines[comboBoxFPGASelection.SelectedIndex].State.Equals(FPGAStateMachine.States.PAIRED)
                                 || stateMachines[comboBoxFPGASelection.SelectedIndex].State.Equals(FPGAStateMachine.States.PARAMS_CONFIGURED))
                             {
@@ -255,6 +255,11 @@ namespace FlexrRayAnalyzer
                                     parentForm.clientTCP.SendData(buff);
                                 }                                
                             }
+                            else
+                            {
+                                fpgaConfigurations.Close();
+                                myConnection.Close();
+                            }
                             
                         }
                         break;
@@ -342,9 +347,8 @@ namespace FlexrRayAnalyzer
                                         SqlDataReader triggerConfigurations = mySqlCommand.ExecuteReader();
 
                                         // The result of Read is not checked, so a frame with no
-                                        // row in Triggers makes GetString throw. This reader and
-                                        // connection are never closed, and one connection is
-                                        // opened per sent row.
+                                        // row in Triggers makes GetString throw. One connection is
+                                        // opened per sent row and closed once its words are read.
                                         triggerConfigurations.Read();
 
                                         // Check triggertype cases and build the command accordingly                                        
@@ -431,6 +435,8 @@ namespace FlexrRayAnalyzer
                                                 }
                                             default:
                                                 {
+                                                    triggerConfigurations.Close();
+                                                    myConnection.Close();
                                                     MessageBox.Show("Unrecognized trigger type!", "Critical error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);                                                   
                                                     // An unknown trigger type aborts the whole loop.
                                                     // Rows already sent stay configured, and the status
@@ -438,6 +444,8 @@ namespace FlexrRayAnalyzer
                                                     return;
                                                 }                                            
                                         }
+                                        triggerConfigurations.Close();
+                                        myConnection.Close();
 
                                         // Build the frame configuration command
                                         
@@ -545,8 +553,7 @@ namespace FlexrRayAnalyzer
                                     triggerConfigurations.Read();
 
                                     // The startup frame must use the "Every Cycle" trigger,
-                                    // otherwise command 17 is not sent. As above, this reader and
-                                    // connection are left open.
+                                    // otherwise command 17 is not sent.
                                     if (!triggerConfigurations.GetString(0).Equals("Every Cycle"))
                                     {
                                         MessageBox.Show("The defined startup frame doesn't have the necessary Every Cycle trigger type!", "Wrong trigger type", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
@@ -562,25 +569,15 @@ namespace FlexrRayAnalyzer
                                             parentForm.clientTCP.SendData(buff);
                                         }
                                     }
+                                    triggerConfigurations.Close();
+                                    myConnection.Close();
                                 }
                             }
                             else
                             {
                                 MessageBox.Show("Frame configuration must be sent before trying to coldstart!", "Send frame configuration", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
-                                // This branch, where frames are not configured yet, still enables
-                                // the data panel and fills its frame list. It sets SelectedIndex
-                                // 0, which throws if no rows matched and the list is empty.
-                                // Repeating it adds the same names again.
-                                parentForm.panelFPGAData.Enabled = true;
-                                foreach (DataGridViewRow row in parentForm.dataGridViewTransmitFrames.Rows)
-                                {
-                                    if (row.Cells[1].Value.ToString().Equals(comboBoxFPGASelection.Text)) // Find it
-                                    {
-                                        // Add the buffer names in the data transmit panel
-                                        parentForm.comboBoxFPGAFrameSelection.Items.Add(row.Cells[0].Value);
-                                    }
-                                }
-                                parentForm.comboBoxFPGAFrameSelection.SelectedIndex = 0; // change index if more than one
+                                // The data panel is left as it is; its frame list is filled when
+                                // the board confirms a start (fpgaDispatcher, reply 18).
                             }
                         }
                         break;
@@ -822,25 +819,30 @@ namespace FlexrRayAnalyzer
                     }                                            
                     else if (cmd.command == 18)  // Coldstart
                     {
-                        // Reply code 18 marks a successful start into ACTIVE. This loop and the
-                        // combobox updates change parentForm controls directly from the dispatcher
-                        // thread, without Invoke.
+                        // Reply code 18 marks a successful start into ACTIVE. The loop and the
+                        // combobox updates change parentForm controls, so they run on the UI
+                        // thread through Invoke.
                         stateMachines[index].ProcessEvent(FPGAStateMachine.Events.activeConfReceived);
                         
                         // Change comboBoxFPGAFrameSelection value appending the frames associated with the controller
-                        foreach (DataGridViewRow row in parentForm.dataGridViewTransmitFrames.Rows)
+                        parentForm.Invoke((MethodInvoker)delegate
                         {
-                            // The rows are matched against the controller currently selected in
-                            // this form, not the one identified by index. They are the same only
-                            // if the selection has not changed.
-                            if (row.Cells[1].Value.ToString().Equals(comboBoxFPGASelection.Text)) // Find it
+                            foreach (DataGridViewRow row in parentForm.dataGridViewTransmitFrames.Rows)
                             {
-                                // Add the buffer names in the data transmit panel
-                                parentForm.comboBoxFPGAFrameSelection.Items.Add(row.Cells[0].Value);
+                                // The rows are matched against the controller identified by
+                                // index, whichever controller is selected in this form now.
+                                if (row.Cells[1].Value.ToString().Equals(comboBoxFPGASelection.Items[index].ToString())) // Find it
+                                {
+                                    // Add the buffer names in the data transmit panel
+                                    parentForm.comboBoxFPGAFrameSelection.Items.Add(row.Cells[0].Value);
+                                }
                             }
-                        }
-                        parentForm.comboBoxFPGAFrameSelection.SelectedIndex = 0; // change index if more than one
-                        parentForm.panelFPGAData.Enabled = true;                                                
+                            if (parentForm.comboBoxFPGAFrameSelection.Items.Count > 0)   // index protection
+                            {
+                                parentForm.comboBoxFPGAFrameSelection.SelectedIndex = 0; // change index if more than one
+                            }
+                            parentForm.panelFPGAData.Enabled = true;
+                        });
 
                         // Change the state name of the status panel                        
                         UpdateTextAndColor u = new UpdateTextAndColor(updateTextAndColor);
