@@ -685,10 +685,10 @@ namespace FlexrRayAnalyzer
             else
             {
                 byte[] sendBuffer = { 1 };
-                // Command 1 requests a state readout. The state machine is then told that this
-                // request is pending.
-                clientTCP.SendData(sendBuffer);            // upon connection a state readout is requested
+                // Command 1 requests a state readout. The state machine is told that this
+                // request is pending before it is sent, so a quick reply finds the awaiting state.
                 stateMachine.ProcessEvent(StateMachine.Events.fpgaReadoutRequestSent);
+                clientTCP.SendData(sendBuffer);            // upon connection a state readout is requested
 
                 buttonRunTest.Enabled = true;
             }
