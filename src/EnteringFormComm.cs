@@ -400,19 +400,23 @@ namespace FlexrRayAnalyzer
                                         stateMachine.ProcessEvent(StateMachine.Events.mcuFramesDefConfRec);
 
                                         // The combo box is filled from the same MCU rows, so its
-                                        // order matches the transmit table order.
-                                        comboBoxMCUFrameSelection.Items.Clear();
-                                        foreach (DataGridViewRow dgvr in dataGridViewTransmitFrames.Rows)
+                                        // order matches the transmit table order. This runs on the
+                                        // receive thread, so the controls change through Invoke.
+                                        this.Invoke((MethodInvoker)delegate
                                         {
-                                            if (dgvr.Cells[1].Value.ToString().Equals("MCU"))
+                                            comboBoxMCUFrameSelection.Items.Clear();
+                                            foreach (DataGridViewRow dgvr in dataGridViewTransmitFrames.Rows)
                                             {
-                                                comboBoxMCUFrameSelection.Items.Add(dgvr.Cells[0].Value);
+                                                if (dgvr.Cells[1].Value.ToString().Equals("MCU"))
+                                                {
+                                                    comboBoxMCUFrameSelection.Items.Add(dgvr.Cells[0].Value);
+                                                }
                                             }
-                                        }
-                                        if (comboBoxMCUFrameSelection.Items.Count > 0)
-                                        {
-                                            comboBoxMCUFrameSelection.SelectedIndex = 0;
-                                        }
+                                            if (comboBoxMCUFrameSelection.Items.Count > 0)
+                                            {
+                                                comboBoxMCUFrameSelection.SelectedIndex = 0;
+                                            }
+                                        });
 
                                         //This sends an indication to the board that there are no more slot information to be sent.
                                         //the microcontroller is then informed of the end of data transmit. No more messages with frame data will come and the MCU should start with monitoring.
@@ -464,13 +468,18 @@ namespace FlexrRayAnalyzer
                                 {
                                     case (byte)device_2_host_commands.MCU_STARTUP_SUCCESSFUL:
                                         stateMachine.ProcessEvent(StateMachine.Events.startupSuccess);
-                                        activateMonitoring();
-                                        panelMCUData.Enabled = true;
-                                        mCUColdstartToolStripMenuItem.Enabled = false;
-                                        mCUJoinToolStripMenuItem.Enabled = false;
-                                        mCUHaltToolStripMenuItem.Enabled = true;
-                                        mCUFreezeToolStripMenuItem.Enabled = true;
-                                        mCUSendWakeupToolStripMenuItem.Enabled = false;
+                                        // The monitoring controls, the panel and the menu items
+                                        // change on the UI thread.
+                                        this.Invoke((MethodInvoker)delegate
+                                        {
+                                            activateMonitoring();
+                                            panelMCUData.Enabled = true;
+                                            mCUColdstartToolStripMenuItem.Enabled = false;
+                                            mCUJoinToolStripMenuItem.Enabled = false;
+                                            mCUHaltToolStripMenuItem.Enabled = true;
+                                            mCUFreezeToolStripMenuItem.Enabled = true;
+                                            mCUSendWakeupToolStripMenuItem.Enabled = false;
+                                        });
                                         break;
                                     case (byte)device_2_host_commands.MCU_STARTUP_FAIL:
                                         stateMachine.ProcessEvent(StateMachine.Events.startupFail);
