@@ -93,6 +93,8 @@ namespace FlexrRayAnalyzer.Tests
     /// <summary>
     /// The program's main window, created as Program.Main creates it, with access to its parts.
     /// Dispose stops the threads and timers the window leaves behind, so tests don't pile them up.
+    /// The windows are hidden, not disposed: disposing a ComboBox whose text box has no handle yet
+    /// makes Mono create one on the way out, and libgdiplus then crashed in GdipDeleteGraphics.
     /// </summary>
     sealed class App : IDisposable
     {
@@ -185,7 +187,7 @@ namespace FlexrRayAnalyzer.Tests
                 }
                 client.Dispose();
             }
-            Ui.Run(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Owner == null && f.Name != "" && f != Form).ToList()) if (!(f is Tutorial) && !(f is GeneralInformation)) f.Dispose(); Form.Dispose(); });
+            Ui.Run(() => { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Owner == null && f.Name != "" && f != Form).ToList()) if (!(f is Tutorial) && !(f is GeneralInformation)) f.Hide(); Form.Hide(); });
         }
 
         static void Stop(Thread t) { if (t != null && t.IsAlive) { t.Abort(); t.Join(5000); } }
