@@ -4,14 +4,14 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
-using static FlexrRayAnalyzer.Tests.DatabaseJobTests;
+using static FlexrRayAnalyzer.Tests.DatabaseTests;
 
 namespace FlexrRayAnalyzer.Tests
 {
-    /// <summary>Jobs 15, 16 and 17 (shared/JOBS.md): FPGA manager, FPGA frame data, FPGA design.</summary>
-    public class FpgaBoardJobTests
+    /// <summary>FPGA manager, FPGA frame data, FPGA design.</summary>
+    public class FpgaBoardTests
     {
-        public FpgaBoardJobTests()
+        public FpgaBoardTests()
         {
             StandIns.Database();
         }

@@ -9,10 +9,10 @@ using Xunit;
 
 namespace FlexrRayAnalyzer.Tests
 {
-    /// <summary>Jobs 2, 3, 4, 5 and 9 (shared/JOBS.md): FIBEX import, tree, edits, ECU mapping, transmit editor.</summary>
-    public class DatabaseJobTests
+    /// <summary>FIBEX import, tree, edits, ECU mapping, transmit editor.</summary>
+    public class DatabaseTests
     {
-        static readonly string Bin = Path.GetDirectoryName(typeof(DatabaseJobTests).Assembly.Location);
+        static readonly string Bin = Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location);
 
         // Data/network.xml as stored: cluster text boxes, ECUs rows (Id first) and Frames rows.
         const string Cluster = "MacroPerCycle=5000 Macrotick=1 ActionPointOffset=4 TSSTransmitter=9 MaxWithoutPassive=10 MaxWithoutFatal=14 " +
@@ -32,7 +32,7 @@ namespace FlexrRayAnalyzer.Tests
             "ExternRateCorrection", "ClusterDriftDamping", "DecodingCorrection", "AcceptedStartupRange", "MaxDrift", "DelayCompensationA",
             "DelayCompensationB", "LatestTx" };
 
-        public DatabaseJobTests()
+        public DatabaseTests()
         {
             StandIns.Database();
         }

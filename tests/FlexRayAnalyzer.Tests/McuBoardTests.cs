@@ -9,14 +9,14 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
-using static FlexrRayAnalyzer.Tests.DatabaseJobTests;
+using static FlexrRayAnalyzer.Tests.DatabaseTests;
 
 namespace FlexrRayAnalyzer.Tests
 {
-    /// <summary>Jobs 7, 8, 10 to 14 (shared/JOBS.md): target, pairing, MCU configuration and start-up, monitoring, frame data, task manager.</summary>
-    public class McuBoardJobTests
+    /// <summary>Target, pairing, MCU configuration and start-up, monitoring, frame data, task manager.</summary>
+    public class McuBoardTests
     {
-        public McuBoardJobTests()
+        public McuBoardTests()
         {
             StandIns.Database();
             StandIns.Board();
