@@ -68,12 +68,11 @@ namespace FlexrRayAnalyzer
 
                     XmlNodeList nodeList;
                     XmlNode node;
-                    XmlNode node2;
+                    XmlNode frameChild;
                     TreeNode tNode;
                     int signalID = 0;
-                    int childID = 0;
+                    int bitPosition = 0;
                     int count;
-                    FibexParseException ePE;
 
                     //Check if fibex really has all the necessary values. When it does, reset the comboBoxBitRate to default
                     if (doc.GetElementsByTagName("flexray:MACRO-PER-CYCLE")[0] != null)
@@ -88,8 +87,7 @@ namespace FlexrRayAnalyzer
                         // A missing cluster field aborts the whole import through the
                         // FibexParseException handler. Text boxes filled before this point keep
                         // their new values, and nothing has been written to the database yet.
-                        ePE = new FibexParseException("Error while parsing MACRO-PER-CYCLE");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing MACRO-PER-CYCLE");
                     }
                     // The bit rate selection is reset to its first entry as soon as
                     // MACRO-PER-CYCLE is found, even if a later field turns out to be missing.
@@ -100,8 +98,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing MACROTICK");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing MACROTICK");
                     }
                     if (doc.GetElementsByTagName("flexray:ACTION-POINT-OFFSET")[0] != null)
                     {
@@ -109,8 +106,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing ACTION-POINT-OFFSET");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing ACTION-POINT-OFFSET");
                     }
                     if (doc.GetElementsByTagName("flexray:T-S-S-TRANSMITTER")[0] != null)
                     {
@@ -118,8 +114,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing T-S-S-TRANSMITTER");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing T-S-S-TRANSMITTER");
                     }
                     if (doc.GetElementsByTagName("flexray:MAX-WITHOUT-CLOCK-CORRECTION-PASSIVE")[0] != null)
                     {
@@ -127,8 +122,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing MAX-WITHOUT-CLOCK-CORRECTION-PASSIVE");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing MAX-WITHOUT-CLOCK-CORRECTION-PASSIVE");
                     }
                     if (doc.GetElementsByTagName("flexray:MAX-WITHOUT-CLOCK-CORRECTION-FATAL")[0] != null)
                     {
@@ -136,8 +130,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing MAX-WITHOUT-CLOCK-CORRECTION-FATAL");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing MAX-WITHOUT-CLOCK-CORRECTION-FATAL");
                     }
                     if (doc.GetElementsByTagName("flexray:SYNC-NODE-MAX")[0] != null)
                     {
@@ -145,8 +138,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing SYNC-NODE-MAX");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing SYNC-NODE-MAX");
                     }
                     if (doc.GetElementsByTagName("flexray:NETWORK-MANAGEMENT-VECTOR-LENGTH")[0] != null)
                     {
@@ -154,8 +146,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing NETWORK-MANAGEMENT-VECTOR-LENGTH");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing NETWORK-MANAGEMENT-VECTOR-LENGTH");
                     }
                     if (doc.GetElementsByTagName("flexray:OFFSET-CORRECTION-START")[0] != null)
                     {
@@ -163,8 +154,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing OFFSET-CORRECTION-START");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing OFFSET-CORRECTION-START");
                     }
                     if (doc.GetElementsByTagName("flexray:STATIC-SLOT")[0] != null)
                     {
@@ -172,8 +162,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing STATIC-SLOT");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing STATIC-SLOT");
                     }
                     if (doc.GetElementsByTagName("flexray:NUMBER-OF-STATIC-SLOTS")[0] != null)
                     {
@@ -181,8 +170,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing NUMBER-OF-STATIC-SLOTS");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing NUMBER-OF-STATIC-SLOTS");
                     }
                     if (doc.GetElementsByTagName("flexray:PAYLOAD-LENGTH-STATIC")[0] != null)
                     {
@@ -190,8 +178,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing PAYLOAD-LENGTH-STATIC");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing PAYLOAD-LENGTH-STATIC");
                     }
                     if (doc.GetElementsByTagName("flexray:MINISLOT")[0] != null)
                     {
@@ -199,8 +186,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing MINISLOT");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing MINISLOT");
                     }
                     if (doc.GetElementsByTagName("flexray:NUMBER-OF-MINISLOTS")[0] != null)
                     {
@@ -208,8 +194,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing NUMBER-OF-MINISLOTS");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing NUMBER-OF-MINISLOTS");
                     }
                     if (doc.GetElementsByTagName("flexray:MINISLOT-ACTION-POINT-OFFSET")[0] != null)
                     {
@@ -217,8 +202,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing MINISLOT-ACTION-POINT-OFFSET");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing MINISLOT-ACTION-POINT-OFFSET");
                     }
                     if (doc.GetElementsByTagName("flexray:DYNAMIC-SLOT-IDLE-PHASE")[0] != null)
                     {
@@ -226,8 +210,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing DYNAMIC-SLOT-IDLE-PHASE");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing DYNAMIC-SLOT-IDLE-PHASE");
                     }
                     if (doc.GetElementsByTagName("flexray:SYMBOL-WINDOW")[0] != null)
                     {
@@ -235,8 +218,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing SYMBOL-WINDOW");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing SYMBOL-WINDOW");
                     }
                     if (doc.GetElementsByTagName("flexray:N-I-T")[0] != null)
                     {
@@ -244,8 +226,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing N-I-T");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing N-I-T");
                     }
                     // This call comes after N-I-T and the preceding cycle fields have been written
                     // to their text boxes. Keep it there if it reads from them, and do not move it
@@ -257,8 +238,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing COLD-START-ATTEMPTS");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing COLD-START-ATTEMPTS");
                     }
                     if (doc.GetElementsByTagName("flexray:LISTEN-NOISE")[0] != null)
                     {
@@ -266,8 +246,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing LISTEN-NOISE");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing LISTEN-NOISE");
                     }
                     if (doc.GetElementsByTagName("flexray:WAKE-UP-SYMBOL-RX-IDLE")[0] != null)
                     {
@@ -275,8 +254,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing WAKE-UP-SYMBOL-RX-IDLE");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing WAKE-UP-SYMBOL-RX-IDLE");
                     }
                     if (doc.GetElementsByTagName("flexray:WAKE-UP-SYMBOL-RX-LOW")[0] != null)
                     {
@@ -284,8 +262,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing WAKE-UP-SYMBOL-RX-LOW");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing WAKE-UP-SYMBOL-RX-LOW");
                     }
                     if (doc.GetElementsByTagName("flexray:WAKE-UP-SYMBOL-RX-WINDOW")[0] != null)
                     {
@@ -293,8 +270,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing WAKE-UP-SYMBOL-RX-WINDOW");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing WAKE-UP-SYMBOL-RX-WINDOW");
                     }
                     if (doc.GetElementsByTagName("flexray:WAKE-UP-SYMBOL-TX-IDLE")[0] != null)
                     {
@@ -302,8 +278,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing WAKE-UP-SYMBOL-TX-IDLE");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing WAKE-UP-SYMBOL-TX-IDLE");
                     }
                     if (doc.GetElementsByTagName("flexray:WAKE-UP-SYMBOL-TX-LOW")[0] != null)
                     {
@@ -311,8 +286,7 @@ namespace FlexrRayAnalyzer
                     }
                     else
                     {
-                        ePE = new FibexParseException("Error while parsing WAKE-UP-SYMBOL-TX-LOW");
-                        throw ePE;
+                        throw new FibexParseException("Error while parsing WAKE-UP-SYMBOL-TX-LOW");
                     }
 
                     // Every fx:ECU element in the document becomes one row in the ECUs table and
@@ -336,9 +310,9 @@ namespace FlexrRayAnalyzer
                     // and added again on each pass, so no value carries over from the previous
                     // ECU.
                     cmd = new SqlCommand(insertQuery, con);
-                    // channelID holds the ECU row Id here, counting from 0. Later the same
-                    // variable is reset and reused for the Frame Ids.
-                    int channelID = 0;
+                    // rowID holds the ECU row Id here, counting from 0. Later it is reset and
+                    // reused for the Frame Ids.
+                    int rowID = 0;
 
                     foreach (XmlNode ecuNode in nodeList)
                     {
@@ -362,7 +336,7 @@ namespace FlexrRayAnalyzer
                             
                         // The Id is assigned by post-increment, so the first ECU gets 0, the
                         // second gets 1, and so on.
-                        cmd.Parameters.Add("@Id", SqlDbType.Int).Value = channelID++;
+                        cmd.Parameters.Add("@Id", SqlDbType.Int).Value = rowID++;
                         cmd.Parameters.Add("@pMicroPerCycle", SqlDbType.Int).Value = parseNodeForInt(node, "*[name()='flexray:MICRO-PER-CYCLE']");
                         cmd.Parameters.Add("@pAllowPassiveToActive", SqlDbType.Int).Value = parseNodeForInt(node, "*[name()='flexray:ALLOW-PASSIVE-TO-ACTIVE']");
                         cmd.Parameters.Add("@pdListenTimeout", SqlDbType.Int).Value = parseNodeForInt(node, "*[name()='flexray:LISTEN-TIMEOUT']");
@@ -423,23 +397,20 @@ namespace FlexrRayAnalyzer
                             {
                                 foreach (XmlNode frameNodeRoot in frameNodeList)
                                 {
-                                    node2 = frameNodeRoot.SelectSingleNode("*[name()='ho:SHORT-NAME']");
-                                    String frameName = node2.InnerText;
+                                    frameChild = frameNodeRoot.SelectSingleNode("*[name()='ho:SHORT-NAME']");
+                                    String frameName = frameChild.InnerText;
                                     // In this branch every frame must have fx:SIGNAL-INSTANCES. A
                                     // frame without them throws a null reference and stops the
                                     // import.
-                                    node2 = frameNodeRoot.SelectSingleNode("*[name()='fx:SIGNAL-INSTANCES']");
-                                    XmlNodeList signalInstanceList = node2.SelectNodes("*[name()='fx:SIGNAL-INSTANCE']");
+                                    frameChild = frameNodeRoot.SelectSingleNode("*[name()='fx:SIGNAL-INSTANCES']");
+                                    XmlNodeList signalInstanceList = frameChild.SelectNodes("*[name()='fx:SIGNAL-INSTANCE']");
                                     foreach (XmlNode signalInstance in signalInstanceList)
                                     {
                                         //Parse signal instance for bitposition
                                         node = signalInstance.SelectSingleNode("*[name()='fx:BIT-POSITION']");
-                                        // childID holds the signal bit position here, despite its
-                                        // name. It is later written to the BitPosition column.
-                                        if (int.TryParse(node.InnerText, out childID) == false)
+                                        if (int.TryParse(node.InnerText, out bitPosition) == false)
                                         {
-                                            ePE = new FibexParseException("Error while parsing Signal Bit Position");
-                                            throw ePE;
+                                            throw new FibexParseException("Error while parsing Signal Bit Position");
                                         }
                                         //Parse signal instance for signal name
                                         node = signalInstance.SelectSingleNode("*[name()='fx:SIGNAL-REF']");
@@ -495,8 +466,7 @@ namespace FlexrRayAnalyzer
                                             // ECUs, is reused here for the signal bit length.
                                             if (int.TryParse(node.InnerText,out count) == false)
                                             {
-                                                ePE = new FibexParseException("Error while parsing Signal Bit Length");
-                                                throw ePE;
+                                                throw new FibexParseException("Error while parsing Signal Bit Length");
                                             }
                                             
                                             //Add signal shortname and hierarchic node to the Signals tree and add the signal to the database table
@@ -513,7 +483,7 @@ namespace FlexrRayAnalyzer
                                             cmd.Parameters.Add("@ShortName", SqlDbType.NVarChar).Value = signalName;
                                             cmd.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = frameName;
                                             cmd.Parameters.Add("@BitLength", SqlDbType.Int).Value = count;
-                                            cmd.Parameters.Add("@BitPosition", SqlDbType.Int).Value = childID;
+                                            cmd.Parameters.Add("@BitPosition", SqlDbType.Int).Value = bitPosition;
                                             cmd.Parameters.Add("@Coding", SqlDbType.NVarChar).Value = codingName;
 
                                             con.Open();
@@ -521,7 +491,7 @@ namespace FlexrRayAnalyzer
                                             con.Close();
                                             // Members of a group follow one another, each starting
                                             // where the one before it ends.
-                                            childID += count;
+                                            bitPosition += count;
                                         }
                                     }
                                 }
@@ -532,8 +502,8 @@ namespace FlexrRayAnalyzer
                                 // or a null reference stops the import.
                                 foreach (XmlNode frameNodeRoot in frameNodeList)
                                 {
-                                    node2 = frameNodeRoot.SelectSingleNode("*[name()='ho:SHORT-NAME']");
-                                    String frameName = node2.InnerText;
+                                    frameChild = frameNodeRoot.SelectSingleNode("*[name()='ho:SHORT-NAME']");
+                                    String frameName = frameChild.InnerText;
                                     XmlNodeList pduInstanceList = frameNodeRoot.SelectSingleNode("*[name()='fx:PDU-INSTANCES']")
                                                                 .SelectNodes("*[name()='fx:PDU-INSTANCE']");
                                     foreach (XmlNode p in pduInstanceList)
@@ -543,8 +513,7 @@ namespace FlexrRayAnalyzer
                                         int pduBitPos;
                                         if (int.TryParse(node.InnerText, out pduBitPos) == false)
                                         {
-                                            ePE = new FibexParseException("Error while parsing PDU Bit Position");
-                                            throw ePE;
+                                            throw new FibexParseException("Error while parsing PDU Bit Position");
                                         }
                                         node = p.SelectSingleNode("*[name()='fx:PDU-REF']");
                                         String pduID = node.Attributes[0].InnerText;
@@ -563,13 +532,12 @@ namespace FlexrRayAnalyzer
                                         {
                                             //Parse signal instance for bitposition
                                             node = signalInstance.SelectSingleNode("*[name()='fx:BIT-POSITION']");
-                                            if (int.TryParse(node.InnerText, out childID) == false)
+                                            if (int.TryParse(node.InnerText, out bitPosition) == false)
                                             {
-                                                ePE = new FibexParseException("Error while parsing Signal Bit Position");
-                                                throw ePE;
+                                                throw new FibexParseException("Error while parsing Signal Bit Position");
                                             }
                                             //add bit position of pdi to bit position of pdu
-                                            childID += pduBitPos;
+                                            bitPosition += pduBitPos;
                                             //Parse signal instance for signal name
                                             node = signalInstance.SelectSingleNode("*[name()='fx:SIGNAL-REF']");
                                             List<XmlNode> signalNodes = new List<XmlNode>();
@@ -610,8 +578,7 @@ namespace FlexrRayAnalyzer
                                                         .SelectSingleNode("*[name()='ho:BIT-LENGTH']");
                                                 if (int.TryParse(node.InnerText, out count) == false)
                                                 {
-                                                    ePE = new FibexParseException("Error while parsing Signal Bit Length");
-                                                    throw ePE;
+                                                    throw new FibexParseException("Error while parsing Signal Bit Length");
                                                 }
 
                                                 //Add signal shortname and hierarchic node to the Signals tree and add the signal to the database table
@@ -628,7 +595,7 @@ namespace FlexrRayAnalyzer
                                                 cmd.Parameters.Add("@ShortName", SqlDbType.NVarChar).Value = signalName;
                                                 cmd.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = frameName;
                                                 cmd.Parameters.Add("@BitLength", SqlDbType.Int).Value = count;
-                                                cmd.Parameters.Add("@BitPosition", SqlDbType.Int).Value = childID;
+                                                cmd.Parameters.Add("@BitPosition", SqlDbType.Int).Value = bitPosition;
                                                 cmd.Parameters.Add("@Coding", SqlDbType.NVarChar).Value = codingName;
 
                                                 con.Open();
@@ -636,7 +603,7 @@ namespace FlexrRayAnalyzer
                                                 con.Close();
                                                 // Members of a group follow one another, each starting
                                                 // where the one before it ends.
-                                                childID += count;
+                                                bitPosition += count;
                                             }
                                         }
                                     }
@@ -646,12 +613,11 @@ namespace FlexrRayAnalyzer
                     }
                     
                     //Parsing for Frames
-                    XmlNodeList channelNodeList = doc.GetElementsByTagName("fx:FRAME");
-                    if (channelNodeList.Count != 0)
+                    XmlNodeList frameElementList = doc.GetElementsByTagName("fx:FRAME");
+                    if (frameElementList.Count != 0)
                     {
-                        // clusterNodeList holds the ECU elements despite its name. The ECU that
-                        // owns an output port is recorded as the frame's source.
-                        XmlNodeList clusterNodeList = doc.GetElementsByTagName("fx:ECU");
+                        // The ECU that owns an output port is recorded as the frame's source.
+                        XmlNodeList ecuNodeList = doc.GetElementsByTagName("fx:ECU");
                         
                         
                         //Insert Frame Query
@@ -661,22 +627,22 @@ namespace FlexrRayAnalyzer
                                         @BaseCycle,@Mapping,@MappingType,@Channel)";
                         cmd = new SqlCommand(insertQuery, con);
                         // Frame Ids start again at 0, independent of the ECU Ids assigned earlier.
-                        channelID = 0;
+                        rowID = 0;
 
                         int slotId;
                         int baseCycle;
                         int cyclePeriod;
                         int byteLength;
                         String frameType;
-                        foreach (XmlNode clusterNodeRoot in clusterNodeList)
+                        foreach (XmlNode ecuNodeRoot in ecuNodeList)
                         {
                             //Parse all available frames
                             //Get the ECU Name from the outputport in "fx:CONNECTORS"
-                            node = clusterNodeRoot.SelectSingleNode("*[name()='ho:SHORT-NAME']");
+                            node = ecuNodeRoot.SelectSingleNode("*[name()='ho:SHORT-NAME']");
                             String sourceECU = node.InnerText;
                             // Every ECU must have fx:CONNECTORS here, or a null reference stops
                             // the import. Connectors without OUTPUTS only receive and are skipped.
-                            XmlNodeList connectorNodeList = clusterNodeRoot.SelectSingleNode("*[name()='fx:CONNECTORS']")
+                            XmlNodeList connectorNodeList = ecuNodeRoot.SelectSingleNode("*[name()='fx:CONNECTORS']")
                                                               .SelectNodes("*[name()='fx:CONNECTOR']");
                             foreach (XmlNode connectorNodeRoot in connectorNodeList)
                             {
@@ -699,8 +665,7 @@ namespace FlexrRayAnalyzer
                                             node = timingNode.SelectSingleNode("*[name()='fx:SLOT-ID']");
                                             if (int.TryParse(node.InnerText, out slotId) == false)
                                             {
-                                                ePE = new FibexParseException("Error while parsing Frame Slot ID");
-                                                throw ePE;
+                                                throw new FibexParseException("Error while parsing Frame Slot ID");
                                             }
                                             //Parse timing node for base cycle
                                             node = timingNode.SelectSingleNode("*[name()='fx:BASE-CYCLE']");
@@ -712,8 +677,7 @@ namespace FlexrRayAnalyzer
                                             {
                                                 if (int.TryParse(node.InnerText, out baseCycle) == false)
                                                 {
-                                                    ePE = new FibexParseException("Error while parsing Frame Base Cycle");
-                                                    throw ePE;
+                                                    throw new FibexParseException("Error while parsing Frame Base Cycle");
                                                 }
                                             }
                                             else
@@ -731,8 +695,7 @@ namespace FlexrRayAnalyzer
                                             {
                                                 if (int.TryParse(node.InnerText, out cyclePeriod) == false)
                                                 {
-                                                    ePE = new FibexParseException("Error while parsing Frame Cycle Period");
-                                                    throw ePE;
+                                                    throw new FibexParseException("Error while parsing Frame Cycle Period");
                                                 }
                                             }
                                             else
@@ -753,14 +716,13 @@ namespace FlexrRayAnalyzer
                                             //Parse frame node for byte length
                                             if (int.TryParse(node.SelectSingleNode("*[name()='fx:BYTE-LENGTH']").InnerText, out byteLength) == false)
                                             {
-                                                ePE = new FibexParseException("Error while parsing Frame Byte Length");
-                                                throw ePE;
+                                                throw new FibexParseException("Error while parsing Frame Byte Length");
                                             }
                                             //Pare frame type
-                                            XmlNode tempNode = node.SelectSingleNode("*[name()='fx:FRAME-TYPE']");
+                                            XmlNode frameTypeNode = node.SelectSingleNode("*[name()='fx:FRAME-TYPE']");
                                             // A frame without FRAME-TYPE is stored with the text
                                             // "not defined".
-                                            frameType = tempNode == null ? "not defined" : tempNode.InnerText;
+                                            frameType = frameTypeNode == null ? "not defined" : frameTypeNode.InnerText;
                                             // The extended name makes each slot and cycle
                                             // combination unique. For example, frame F in slot 5
                                             // with base cycle 0 and repetition 4 becomes
@@ -779,7 +741,7 @@ namespace FlexrRayAnalyzer
                                                 treeView1.Nodes["Frames"].Nodes.Add(tNode);
                                                 
                                                 cmd.Parameters.Clear();
-                                                cmd.Parameters.Add("@Id", SqlDbType.Int).Value = channelID++;
+                                                cmd.Parameters.Add("@Id", SqlDbType.Int).Value = rowID++;
                                                 cmd.Parameters.Add("@ShortName", SqlDbType.NVarChar).Value = frameName;
                                                 cmd.Parameters.Add("@ExtendedName", SqlDbType.NVarChar).Value = frameNameExtended;
                                                 cmd.Parameters.Add("@FrameType", SqlDbType.NVarChar).Value = frameType;
@@ -822,9 +784,9 @@ namespace FlexrRayAnalyzer
                                     MessageBoxIcon.Error,
                                     MessageBoxDefaultButton.Button1);
                 }
-                catch (System.NullReferenceException u)
+                catch (System.NullReferenceException nre)
                 {
-                    MessageBox.Show(u.Message,
+                    MessageBox.Show(nre.Message,
                                     "Fibex Parsing Error",
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error,
