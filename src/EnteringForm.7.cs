@@ -35,8 +35,8 @@ namespace FlexrRayAnalyzer
             else
             {
                 int r = dataGridViewTransmitFrames.CurrentCell.RowIndex;
-                int staticSlots;
-                int allSlots;
+                int numberOfStaticSlots;
+                int slotId;
 
                 // Column 1 holds the source controller. Any value containing "MCU" opens the MCU
                 // editor, and everything else is treated as an FPGA frame.
@@ -49,8 +49,8 @@ namespace FlexrRayAnalyzer
 
                     // If either parse fails, its value is 0. With the static slot count unparsed,
                     // every slot above 0 is shown as dynamic.
-                    Int32.TryParse(textBoxNumberOfStaticSlots.Text, out staticSlots);
-                    Int32.TryParse(dataGridViewTransmitFrames.Rows[r].Cells[2].Value.ToString(), out allSlots);
+                    Int32.TryParse(textBoxNumberOfStaticSlots.Text, out numberOfStaticSlots);
+                    Int32.TryParse(dataGridViewTransmitFrames.Rows[r].Cells[2].Value.ToString(), out slotId);
 
                     panelEditorMCU.Visible = true;
                     panelEditorFPGA.Visible = false;
@@ -64,7 +64,7 @@ namespace FlexrRayAnalyzer
                     // A slot counts as dynamic only when its ID is strictly above the number of
                     // static slots. With 60 static slots, slot 60 shows "No" and slot 61 shows
                     // "Yes".
-                    textBoxEditorMCUDynamic.Text =              allSlots > staticSlots ? "Yes" : "No";
+                    textBoxEditorMCUDynamic.Text =              slotId > numberOfStaticSlots ? "Yes" : "No";
                     textBoxEditorMCULength.Text =               dataGridViewTransmitFrames.Rows[r].Cells[8].Value.ToString();
                     textBoxEditorMCUData.Text =                 dataGridViewTransmitFrames.Rows[r].Cells[9].Value.ToString();
 
@@ -95,14 +95,14 @@ namespace FlexrRayAnalyzer
                     panelEditorMCU.Visible = false;
                     panelEditorFPGA.Visible = true;
 
-                    Int32.TryParse(textBoxNumberOfStaticSlots.Text, out staticSlots);
-                    Int32.TryParse(dataGridViewTransmitFrames.Rows[r].Cells[2].Value.ToString(), out allSlots);
+                    Int32.TryParse(textBoxNumberOfStaticSlots.Text, out numberOfStaticSlots);
+                    Int32.TryParse(dataGridViewTransmitFrames.Rows[r].Cells[2].Value.ToString(), out slotId);
 
                     textBoxEditorFPGASlotId.Text = dataGridViewTransmitFrames.Rows[r].Cells[2].Value.ToString();
                     textBoxEditorFPGAFrameName.Text = dataGridViewTransmitFrames.Rows[r].Cells[0].Value.ToString();
                     comboBoxEditorFPGAStartupSync.Text = dataGridViewTransmitFrames.Rows[r].Cells[6].Value.ToString();
                     comboBoxEditorFPGAChannel.Text = dataGridViewTransmitFrames.Rows[r].Cells[3].Value.ToString();
-                    textBoxEditorFPGADynamic.Text = allSlots > staticSlots ? "Yes" : "No";
+                    textBoxEditorFPGADynamic.Text = slotId > numberOfStaticSlots ? "Yes" : "No";
                     textBoxEditorFPGALength.Text = dataGridViewTransmitFrames.Rows[r].Cells[8].Value.ToString();
                     textBoxEditorFPGAData.Text = dataGridViewTransmitFrames.Rows[r].Cells[9].Value.ToString();
                     comboBoxFPGASourceController.Text = dataGridViewTransmitFrames.Rows[r].Cells[1].Value.ToString();
@@ -124,7 +124,7 @@ namespace FlexrRayAnalyzer
                     while (reader.Read())
                     {
                         // These strings must match the radio button texts handled in
-                        // AllCheckBoxes_CheckedChanged, because those texts are what get written
+                        // radioButtonTrigger_CheckedChanged, because those texts are what get written
                         // to TriggerType.
                         String key = reader.GetString(1);
                         switch (key)
@@ -155,7 +155,7 @@ namespace FlexrRayAnalyzer
                                 radioButtonTriggerImmediately.Checked = true;
                                 break;
                             // An unknown type falls back to Immediately. Checking that button also
-                            // raises AllCheckBoxes_CheckedChanged.
+                            // raises radioButtonTrigger_CheckedChanged.
                             default:
                                 MessageBox.Show("Unrecognized trigger type!", "Critical error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                                 radioButtonTriggerImmediately.Checked = true;
@@ -215,12 +215,12 @@ namespace FlexrRayAnalyzer
 
  
 
-        private void comboBoxCyclePeriod_Validated(object sender, EventArgs e)
+        private void comboBoxEditorMCUCyclePeriod_Validated(object sender, EventArgs e)
         {
             EditorUpdateAllowed = false;
         }
 
-        private void comboBoxCyclePeriod_Enter(object sender, EventArgs e)
+        private void comboBoxEditorMCUCyclePeriod_Enter(object sender, EventArgs e)
         {
             EditorUpdateAllowed = true;
         }
@@ -272,13 +272,13 @@ namespace FlexrRayAnalyzer
 
                 if (IsHex(((TextBox)(sender)).Text))
                 {
-                    byte lengthInWords;
-                    // The length counts words of two hex characters each, so a length of 4 allows
+                    byte lengthInBytes;
+                    // The length counts bytes of two hex characters each, so a length of 4 allows
                     // up to 8 characters. If the length does not parse, it is 0, and any non-empty
                     // data is rejected.
-                    Byte.TryParse(textBoxEditorMCULength.Text, out lengthInWords);
+                    Byte.TryParse(textBoxEditorMCULength.Text, out lengthInBytes);
 
-                    if (((TextBox)(sender)).Text.Length <= lengthInWords * 2) {
+                    if (((TextBox)(sender)).Text.Length <= lengthInBytes * 2) {
                         dataGridViewTransmitFrames.Rows[r].Cells[9].Value = ((TextBox)(sender)).Text;
                     }
                     else {
@@ -389,10 +389,10 @@ namespace FlexrRayAnalyzer
 
                 if (IsHex(((TextBox)(sender)).Text))
                 {
-                    byte lengthInWords;
-                    Byte.TryParse(textBoxEditorFPGALength.Text, out lengthInWords);
+                    byte lengthInBytes;
+                    Byte.TryParse(textBoxEditorFPGALength.Text, out lengthInBytes);
 
-                    if (((TextBox)(sender)).Text.Length <= lengthInWords * 2)
+                    if (((TextBox)(sender)).Text.Length <= lengthInBytes * 2)
                     {
                         dataGridViewTransmitFrames.Rows[r].Cells[9].Value = ((TextBox)(sender)).Text;
                     }
@@ -567,7 +567,7 @@ namespace FlexrRayAnalyzer
         /// Shared by all trigger radio buttons. Unchecking the previous button also raises
         /// CheckedChanged, so only the newly checked one is acted on.
         /// </summary>
-        private void AllCheckBoxes_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonTrigger_CheckedChanged(object sender, EventArgs e)
         {
             if (((RadioButton)(sender)).Checked)
             {
@@ -579,7 +579,6 @@ namespace FlexrRayAnalyzer
                     int r = dataGridViewTransmitFrames.CurrentCell.RowIndex;
                     comm.Parameters.Add("@name", SqlDbType.NVarChar).Value = dataGridViewTransmitFrames.Rows[r].Cells[0].Value.ToString();
                     conn.Open();
-                    string text = ((RadioButton)(sender)).Text;
                     // The button text decides which value boxes are shown and which TriggerType
                     // string is stored. It must match the cases read back in SelectionChanged.
                     switch (((RadioButton)(sender)).Text)
@@ -755,7 +754,7 @@ namespace FlexrRayAnalyzer
                         throw new FibexParseException("Error while parsing Timestamp");
                     }
                     comm.Parameters.Add("@time", SqlDbType.BigInt).Value = time;
-                    int res = comm.ExecuteNonQuery();
+                    comm.ExecuteNonQuery();
                 }
                 catch (FibexParseException ex)
                 {
@@ -826,7 +825,7 @@ namespace FlexrRayAnalyzer
 
         /// <summary>
         /// The radio buttons need their own Enter/Validated pair, because
-        /// AllCheckBoxes_CheckedChanged writes to the database only while the flag is set.
+        /// radioButtonTrigger_CheckedChanged writes to the database only while the flag is set.
         /// </summary>
         private void radioButtonTriggerTimeStamp_Validated(object sender, EventArgs e)
         {

@@ -29,7 +29,7 @@ namespace FlexrRayAnalyzer
 
                 return hex.ToString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure, such as a null array, yields an empty string instead of an
                 // exception.
@@ -51,7 +51,7 @@ namespace FlexrRayAnalyzer
                 tb.BackColor = System.Drawing.Color.White;
                 return intValue;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 tb.BackColor = System.Drawing.Color.Red;
                 return intValue;
@@ -64,7 +64,7 @@ namespace FlexrRayAnalyzer
             {
                 return Convert.ToUInt32(chb.Checked);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return 0;
             }
@@ -78,7 +78,7 @@ namespace FlexrRayAnalyzer
                 // case returns 0, the same as selecting the first item.
                 return Convert.ToUInt32(cb.SelectedIndex);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return 0;
             }
@@ -91,7 +91,7 @@ namespace FlexrRayAnalyzer
                 // A null, non-numeric, negative or too large cell value returns 0.
                 return Convert.ToUInt32(c.Value);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return 0;
             }
@@ -104,7 +104,7 @@ namespace FlexrRayAnalyzer
                 // A null cell value throws on ToString and returns an empty string.
                 return c.Value.ToString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "";
             }
@@ -120,7 +120,7 @@ namespace FlexrRayAnalyzer
                 else
                     return 0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return 0;
             }
@@ -133,7 +133,7 @@ namespace FlexrRayAnalyzer
                 // Negative values cannot convert to uint and return 0 instead.
                 return Convert.ToUInt32(value);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return 0;
             }
@@ -472,7 +472,7 @@ namespace FlexrRayAnalyzer
             }
         }
 
-        private void comboBox1_Enter(object sender, EventArgs e)
+        private void comboBoxFrameChannel_Enter(object sender, EventArgs e)
         {
             DBUpdateAllowed = true;
         }
@@ -482,12 +482,12 @@ namespace FlexrRayAnalyzer
          * is populated and index changed for combo box. Updating the database
          * in this case would be unnecessary.
         */
-        private void comboBox1_Leave(object sender, EventArgs e)
+        private void comboBoxFrameChannel_Leave(object sender, EventArgs e)
         {
             DBUpdateAllowed = false;
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxFrameChannel_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (DBUpdateAllowed)
             {
@@ -553,7 +553,7 @@ namespace FlexrRayAnalyzer
                 byte[] message = new byte[(payloadLength + 3)]; //length of the message will be the length of the payload + 3 bytes for additional information
                 string payloadBytes = EnteringForm.dGVtBStringValue(row.Cells[9]);
 
-                message[0] = 5; //Header0
+                message[0] = MCU_TX_DATA_DEFINITION; //Header0
                 // An odd payload length is rounded up to the next even number in the header only;
                 // the buffer itself is not enlarged, so for payloadLength 5 the header says 6
                 // while 5 payload bytes follow.
@@ -589,7 +589,7 @@ namespace FlexrRayAnalyzer
             // error message is shown.
             if (stateMachine.State == StateMachine.States.WAKEUP_POSSIBLE)
             {
-                byte[] outBuffer = new byte[] { 0x08 };
+                byte[] outBuffer = new byte[] { MCU_SEND_WAKEUP };
 
                 if (clientTCP != null)
                 {
@@ -612,7 +612,7 @@ namespace FlexrRayAnalyzer
         {
             if (stateMachine.State == StateMachine.States.MCU_FR_ACTIVE)
             {
-                byte[] outBuffer = new byte[] { 0xC };
+                byte[] outBuffer = new byte[] { MCU_HALT };
 
                 if (clientTCP != null)
                 {
@@ -657,7 +657,7 @@ namespace FlexrRayAnalyzer
         {
             if (stateMachine.State == StateMachine.States.MCU_FR_ACTIVE)
             {
-                byte[] outBuffer = new byte[] { 0xD };
+                byte[] outBuffer = new byte[] { MCU_FREEZE };
 
                 if (clientTCP != null)
                 {

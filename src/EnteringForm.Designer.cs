@@ -1556,9 +1556,9 @@ namespace FlexrRayAnalyzer
             "Both"});
             this.comboBoxFrameChannel.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxFrameChannel.Name = "comboBoxFrameChannel";
-            this.comboBoxFrameChannel.Enter += new System.EventHandler(this.comboBox1_Enter);
-            this.comboBoxFrameChannel.Leave += new System.EventHandler(this.comboBox1_Leave);
-            this.comboBoxFrameChannel.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBoxFrameChannel.Enter += new System.EventHandler(this.comboBoxFrameChannel_Enter);
+            this.comboBoxFrameChannel.Leave += new System.EventHandler(this.comboBoxFrameChannel_Leave);
+            this.comboBoxFrameChannel.SelectedIndexChanged += new System.EventHandler(this.comboBoxFrameChannel_SelectedIndexChanged);
             // 
             // dataGridViewFrameSignals
             // 
@@ -1789,8 +1789,8 @@ namespace FlexrRayAnalyzer
             "32",
             "64"});
             this.comboBoxEditorMCUCyclePeriod.Name = "comboBoxEditorMCUCyclePeriod";
-            this.comboBoxEditorMCUCyclePeriod.Validated += new System.EventHandler(this.comboBoxCyclePeriod_Validated);
-            this.comboBoxEditorMCUCyclePeriod.Enter += new System.EventHandler(this.comboBoxCyclePeriod_Enter);
+            this.comboBoxEditorMCUCyclePeriod.Validated += new System.EventHandler(this.comboBoxEditorMCUCyclePeriod_Validated);
+            this.comboBoxEditorMCUCyclePeriod.Enter += new System.EventHandler(this.comboBoxEditorMCUCyclePeriod_Enter);
             this.comboBoxEditorMCUCyclePeriod.SelectedIndexChanged += new System.EventHandler(this.comboBoxEditorMCUCyclePeriod_SelectedIndexChanged);
             // 
             // comboBoxEditorMCUStartupSync
@@ -2018,7 +2018,7 @@ namespace FlexrRayAnalyzer
             this.radioButtonTriggerTimeStamp.AutoSize = true;
             this.radioButtonTriggerTimeStamp.Text = "Timestamp";
             this.radioButtonTriggerTimeStamp.Name = "radioButtonTriggerTimeStamp";
-            this.radioButtonTriggerTimeStamp.CheckedChanged += new System.EventHandler(this.AllCheckBoxes_CheckedChanged);
+            this.radioButtonTriggerTimeStamp.CheckedChanged += new System.EventHandler(this.radioButtonTrigger_CheckedChanged);
             this.radioButtonTriggerTimeStamp.Validated += new System.EventHandler(this.radioButtonTriggerTimeStamp_Validated);
             this.radioButtonTriggerTimeStamp.Enter += new System.EventHandler(this.radioButtonTriggerTimeStamp_Enter);
             // 
@@ -2028,7 +2028,7 @@ namespace FlexrRayAnalyzer
             this.radioButtonTriggerMacroTick.AutoSize = true;
             this.radioButtonTriggerMacroTick.Text = "Macrotick";
             this.radioButtonTriggerMacroTick.Name = "radioButtonTriggerMacroTick";
-            this.radioButtonTriggerMacroTick.CheckedChanged += new System.EventHandler(this.AllCheckBoxes_CheckedChanged);
+            this.radioButtonTriggerMacroTick.CheckedChanged += new System.EventHandler(this.radioButtonTrigger_CheckedChanged);
             this.radioButtonTriggerMacroTick.Validated += new System.EventHandler(this.radioButtonTriggerMacroTick_Validated);
             this.radioButtonTriggerMacroTick.Enter += new System.EventHandler(this.radioButtonTriggerMacroTick_Enter);
             // 
@@ -2038,7 +2038,7 @@ namespace FlexrRayAnalyzer
             this.radioButtonTriggerMacroAndCycle.AutoSize = true;
             this.radioButtonTriggerMacroAndCycle.Text = "Macrotick and Cycle";
             this.radioButtonTriggerMacroAndCycle.Name = "radioButtonTriggerMacroAndCycle";
-            this.radioButtonTriggerMacroAndCycle.CheckedChanged += new System.EventHandler(this.AllCheckBoxes_CheckedChanged);
+            this.radioButtonTriggerMacroAndCycle.CheckedChanged += new System.EventHandler(this.radioButtonTrigger_CheckedChanged);
             this.radioButtonTriggerMacroAndCycle.Validated += new System.EventHandler(this.radioButtonTriggerMacroAndCycle_Validated);
             this.radioButtonTriggerMacroAndCycle.Enter += new System.EventHandler(this.radioButtonTriggerMacroAndCycle_Enter);
             // 
@@ -2048,7 +2048,7 @@ namespace FlexrRayAnalyzer
             this.radioButtonTriggerEveryCycle.AutoSize = true;
             this.radioButtonTriggerEveryCycle.Text = "Every Cycle";
             this.radioButtonTriggerEveryCycle.Name = "radioButtonTriggerEveryCycle";
-            this.radioButtonTriggerEveryCycle.CheckedChanged += new System.EventHandler(this.AllCheckBoxes_CheckedChanged);
+            this.radioButtonTriggerEveryCycle.CheckedChanged += new System.EventHandler(this.radioButtonTrigger_CheckedChanged);
             this.radioButtonTriggerEveryCycle.Validated += new System.EventHandler(this.radioButtonTriggerEveryCycle_Validated);
             this.radioButtonTriggerEveryCycle.Enter += new System.EventHandler(this.radioButtonTriggerEveryCycle_Enter);
             // 
@@ -2058,7 +2058,7 @@ namespace FlexrRayAnalyzer
             this.radioButtonTriggerEveryOdd.AutoSize = true;
             this.radioButtonTriggerEveryOdd.Text = "Every Odd Cycle";
             this.radioButtonTriggerEveryOdd.Name = "radioButtonTriggerEveryOdd";
-            this.radioButtonTriggerEveryOdd.CheckedChanged += new System.EventHandler(this.AllCheckBoxes_CheckedChanged);
+            this.radioButtonTriggerEveryOdd.CheckedChanged += new System.EventHandler(this.radioButtonTrigger_CheckedChanged);
             this.radioButtonTriggerEveryOdd.Validated += new System.EventHandler(this.radioButtonTriggerEveryOdd_Validated);
             this.radioButtonTriggerEveryOdd.Enter += new System.EventHandler(this.radioButtonTriggerEveryOdd_Enter);
             // 
@@ -2068,7 +2068,7 @@ namespace FlexrRayAnalyzer
             this.radioButtonTriggerEveryEven.AutoSize = true;
             this.radioButtonTriggerEveryEven.Text = "Every Even Cycle";
             this.radioButtonTriggerEveryEven.Name = "radioButtonTriggerEveryEven";
-            this.radioButtonTriggerEveryEven.CheckedChanged += new System.EventHandler(this.AllCheckBoxes_CheckedChanged);
+            this.radioButtonTriggerEveryEven.CheckedChanged += new System.EventHandler(this.radioButtonTrigger_CheckedChanged);
             this.radioButtonTriggerEveryEven.Validated += new System.EventHandler(this.radioButtonTriggerEveryEven_Validated);
             this.radioButtonTriggerEveryEven.Enter += new System.EventHandler(this.radioButtonTriggerEveryEven_Enter);
             // 
@@ -2078,7 +2078,7 @@ namespace FlexrRayAnalyzer
             this.radioButtonTriggerImmediately.AutoSize = true;
             this.radioButtonTriggerImmediately.Text = "Immediately";
             this.radioButtonTriggerImmediately.Name = "radioButtonTriggerImmediately";
-            this.radioButtonTriggerImmediately.CheckedChanged += new System.EventHandler(this.AllCheckBoxes_CheckedChanged);
+            this.radioButtonTriggerImmediately.CheckedChanged += new System.EventHandler(this.radioButtonTrigger_CheckedChanged);
             this.radioButtonTriggerImmediately.Validated += new System.EventHandler(this.radioButtonTriggerImmediately_Validated);
             this.radioButtonTriggerImmediately.Enter += new System.EventHandler(this.radioButtonTriggerImmediately_Enter);
             // 
