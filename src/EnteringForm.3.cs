@@ -502,7 +502,7 @@ namespace FlexrRayAnalyzer
                 conn.Open();
 
                 // Example: key 3 copies ECU row Id 2 into the FPGA fields and uses the text of
-                // treeView1.Nodes[5].Nodes[2] as the ECU name.
+                // treeView1.Nodes["ECUs"].Nodes[2] as the ECU name.
                 if (key > 0)// IF A VALID ECU IS SELECTED CHANGE VALUES
                 {
                     cmd2.Parameters.Add("@id", SqlDbType.Int).Value = key - 1;
@@ -545,7 +545,7 @@ namespace FlexrRayAnalyzer
 
                     // The ECUs group must stay the sixth root node, at index 5, for this lookup to
                     // find the ECU names.
-                    cmd2.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[key-1].Text;
+                    cmd2.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes["ECUs"].Nodes[key-1].Text;
                     cmd2.ExecuteNonQuery();
 
                     //change any frame that isnt but is the previous selected to none
@@ -556,7 +556,7 @@ namespace FlexrRayAnalyzer
                     cmd2.Parameters.Add("@type", SqlDbType.NVarChar).Value = "None";
 
 
-                    cmd2.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[key - 1].Text;
+                    cmd2.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes["ECUs"].Nodes[key - 1].Text;
                     cmd2.ExecuteNonQuery();
                 }
                 else    // THE ECU IS SET TO NONE
@@ -569,7 +569,7 @@ namespace FlexrRayAnalyzer
                     // The previous mapping stored for this FPGA names the ECU whose frames are
                     // cleared. A stored 0 is treated as 1, so the index is never -1 and resolves
                     // to the first ECU child.
-                    cmd2.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[(previousECUFPGAIndex[treeView1.SelectedNode.Index] == 0? 1: previousECUFPGAIndex[treeView1.SelectedNode.Index]) - 1 ].Text;                 
+                    cmd2.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes["ECUs"].Nodes[(previousECUFPGAIndex[treeView1.SelectedNode.Index] == 0? 1: previousECUFPGAIndex[treeView1.SelectedNode.Index]) - 1 ].Text;                 
                     cmd2.ExecuteNonQuery();
                 }
 

@@ -446,7 +446,7 @@ namespace FlexrRayAnalyzer
                         cmd = new SqlCommand(sql, conn);
                         cmd.Parameters.Add("@map", SqlDbType.NVarChar).Value = "MCU";
                         cmd.Parameters.Add("@type", SqlDbType.NVarChar).Value = "MCU";
-                        cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[index-1].Text;
+                        cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes["ECUs"].Nodes[index-1].Text;
                         cmd.ExecuteNonQuery();
 
                         // This UPDATE runs after the first one, so the new unit's frames, just set to
@@ -458,7 +458,7 @@ namespace FlexrRayAnalyzer
                         cmd = new SqlCommand(sql, conn);
                         cmd.Parameters.Add("@map", SqlDbType.NVarChar).Value = "None";
                         cmd.Parameters.Add("@type", SqlDbType.NVarChar).Value = "None";
-                        cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[index-1].Text;
+                        cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes["ECUs"].Nodes[index-1].Text;
                         cmd.ExecuteNonQuery();
                     }
                     else
@@ -466,7 +466,7 @@ namespace FlexrRayAnalyzer
                         // With "no unit" chosen, only the frames of the previously chosen unit are
                         // reset. The Count check keeps the indexer from throwing when the tree has no
                         // units at all.
-                        if (treeView1.Nodes[5].Nodes.Count > 0)
+                        if (treeView1.Nodes["ECUs"].Nodes.Count > 0)
                         {
                             sql = "UPDATE Frames SET Mapping = @map, MappingType = @type WHERE Mapping = 'MCU' and SourceECU = @ecu";
                             cmd = new SqlCommand(sql, conn);
@@ -476,7 +476,7 @@ namespace FlexrRayAnalyzer
                             // and child 0 is looked at. For example, previousECUMCUIndex = 3 resets
                             // the frames of child 2. Only frames still mapped to the MCU are reset,
                             // so child 0's frames keep an FPGA mapping when no unit was chosen before.
-                            cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes[5].Nodes[(previousECUMCUIndex == 0?1:previousECUMCUIndex)-1].Text;
+                            cmd.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes["ECUs"].Nodes[(previousECUMCUIndex == 0?1:previousECUMCUIndex)-1].Text;
                             cmd.ExecuteNonQuery();    
                         }
                     }

@@ -508,7 +508,7 @@ namespace FlexrRayAnalyzer
         private void buttonEditorCopy_Click(object sender, EventArgs e)
         {
             // Populate list from frame DB
-            int nodesCount = treeView1.Nodes[3].Nodes.Count;
+            int nodesCount = treeView1.Nodes["Frames"].Nodes.Count;
             List<String> framesInserted = new List<string>();
             int highestSlotId = -1;
 
@@ -529,16 +529,16 @@ namespace FlexrRayAnalyzer
                 myCommand.ExecuteNonQuery();
 
                 // Copy frames to Triggers
-                String insertCommand = "SELECT ExtendedName,ByteLength,SlotId,CyclePeriod,BaseCycle,Mapping,MappingType FROM Frames WHERE ExtendedName = @name \r\n" +
+                String selectFrames = "SELECT ExtendedName,ByteLength,SlotId,CyclePeriod,BaseCycle,Mapping,MappingType FROM Frames WHERE ExtendedName = @name \r\n" +
                                 "                            AND Mapping <> 'None'";
                 // One parameterised command is reused for every node; the parameters are cleared each
                 // pass so only one @name is ever bound.
-                myCommand = new SqlCommand(insertCommand, Connection);
+                myCommand = new SqlCommand(selectFrames, Connection);
 
                 for (int i = 0; i < nodesCount; i++)
                 {
                     myCommand.Parameters.Clear();
-                    myCommand.Parameters.Add("@name", SqlDbType.NVarChar).Value = treeView1.Nodes[3].Nodes[i].Text;
+                    myCommand.Parameters.Add("@name", SqlDbType.NVarChar).Value = treeView1.Nodes["Frames"].Nodes[i].Text;
                     // Each reader is closed before the next ExecuteReader, since the connection holds
                     // one open reader at a time here.
                     SqlDataReader readFrame = myCommand.ExecuteReader();
@@ -582,17 +582,17 @@ namespace FlexrRayAnalyzer
                 // so that added frames take neither a used trigger Id nor a used slot.
                 String insertTrigger = "INSERT INTO Triggers (Id,FrameName,TriggerType,Timestamp,Macrotick,Cycle) \r\n" +
                                         "                            VALUES (@Id,@FrameName,@TriggerType,@Timestamp,@Macrotick,@Cycle)";
-                SqlCommand insertCommand2 = new SqlCommand(insertTrigger, Connection);
+                SqlCommand insertTriggerCommand = new SqlCommand(insertTrigger, Connection);
                 foreach (String insertFrame in framesInserted)
                 {
-                    insertCommand2.Parameters.Clear();
-                    insertCommand2.Parameters.Add("@Id", SqlDbType.Int).Value = framesAdded++;
-                    insertCommand2.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = insertFrame;
-                    insertCommand2.Parameters.Add("@TriggerType", SqlDbType.NVarChar).Value = "Immediately";
-                    insertCommand2.Parameters.Add("@Timestamp", SqlDbType.BigInt).Value = 0;
-                    insertCommand2.Parameters.Add("@Macrotick", SqlDbType.Int).Value = 0;
-                    insertCommand2.Parameters.Add("@Cycle", SqlDbType.Int).Value = 0;
-                    insertCommand2.ExecuteNonQuery();
+                    insertTriggerCommand.Parameters.Clear();
+                    insertTriggerCommand.Parameters.Add("@Id", SqlDbType.Int).Value = framesAdded++;
+                    insertTriggerCommand.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = insertFrame;
+                    insertTriggerCommand.Parameters.Add("@TriggerType", SqlDbType.NVarChar).Value = "Immediately";
+                    insertTriggerCommand.Parameters.Add("@Timestamp", SqlDbType.BigInt).Value = 0;
+                    insertTriggerCommand.Parameters.Add("@Macrotick", SqlDbType.Int).Value = 0;
+                    insertTriggerCommand.Parameters.Add("@Cycle", SqlDbType.Int).Value = 0;
+                    insertTriggerCommand.ExecuteNonQuery();
                 }
                 framesAdded = Math.Max(framesAdded, highestSlotId + 1);
             }
@@ -695,14 +695,14 @@ namespace FlexrRayAnalyzer
             Connection.Open();
             String insertTrigger = "INSERT INTO Triggers (Id,FrameName,TriggerType,Timestamp,Macrotick,Cycle) \r\n" +
                                     "                            VALUES (@Id,@FrameName,@TriggerType,@Timestamp,@Macrotick,@Cycle)";
-            SqlCommand insertCommand2 = new SqlCommand(insertTrigger, Connection);
-            insertCommand2.Parameters.Add("@Id", SqlDbType.Int).Value = framesAdded;
-            insertCommand2.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = "Frame" + framesAdded;
-            insertCommand2.Parameters.Add("@TriggerType", SqlDbType.NVarChar).Value = "Immediately";
-            insertCommand2.Parameters.Add("@Timestamp", SqlDbType.BigInt).Value = 0;
-            insertCommand2.Parameters.Add("@Macrotick", SqlDbType.Int).Value = 0;
-            insertCommand2.Parameters.Add("@Cycle", SqlDbType.Int).Value = 0;
-            insertCommand2.ExecuteNonQuery();
+            SqlCommand insertTriggerCommand = new SqlCommand(insertTrigger, Connection);
+            insertTriggerCommand.Parameters.Add("@Id", SqlDbType.Int).Value = framesAdded;
+            insertTriggerCommand.Parameters.Add("@FrameName", SqlDbType.NVarChar).Value = "Frame" + framesAdded;
+            insertTriggerCommand.Parameters.Add("@TriggerType", SqlDbType.NVarChar).Value = "Immediately";
+            insertTriggerCommand.Parameters.Add("@Timestamp", SqlDbType.BigInt).Value = 0;
+            insertTriggerCommand.Parameters.Add("@Macrotick", SqlDbType.Int).Value = 0;
+            insertTriggerCommand.Parameters.Add("@Cycle", SqlDbType.Int).Value = 0;
+            insertTriggerCommand.ExecuteNonQuery();
             Connection.Close();
             // The counter is raised only after the insert has run, so an exception from the
             // database leaves it unchanged even though the grid row has already been added.
