@@ -189,11 +189,11 @@ namespace FlexrRayAnalyzer
             {
                 if ((myStream = saveFileDialog1.OpenFile()) != null)
                 {
-                    XmlSerializer deserializer = new XmlSerializer(clusterAndMcuParams.GetType());
+                    XmlSerializer serializer = new XmlSerializer(clusterAndMcuParams.GetType());
                     // The form's current values are gathered into the object before serializing,
                     // so the file reflects what is on screen.
                     clusterAndMcuParams.saveParameters(this);
-                    deserializer.Serialize(myStream, clusterAndMcuParams);
+                    serializer.Serialize(myStream, clusterAndMcuParams);
                     myStream.Close();
                 }
             }
@@ -311,23 +311,23 @@ namespace FlexrRayAnalyzer
                     }
 
                     ShowLoadingWindow("Sending File. Please Wait...");
-                    fpgaFileStream = new FileStream(openFileDialog1.FileName.ToString(), FileMode.Open, FileAccess.Read);
+                    fpgaFileStream = new FileStream(openFileDialog1.FileName, FileMode.Open, FileAccess.Read);
                     UInt32 lengthOfFile = Convert.ToUInt32(fpgaFileStream.Length);
                     // Packets carry at most 256 payload bytes, so the count rounds up. For
                     // example, a 600-byte file gives 3 packets of 256, 256 and 88 bytes.
                     // Convert.ToUInt16 throws OverflowException above 65535 packets, and the catch
                     // below then reports it as a read error.
-                    UInt16 numPackets = Convert.ToUInt16(Math.Ceiling(Convert.ToDouble(fpgaFileStream.Length) / Convert.ToDouble(256)));
+                    UInt16 numPackets = Convert.ToUInt16(Math.Ceiling(Convert.ToDouble(fpgaFileStream.Length) / 256.0));
                     // Start message layout: byte 0 is the command, bytes 1-4 are the file length
                     // and bytes 5-6 are the packet count, both big-endian.
                     byte[] startMessage = new byte[7];
                     startMessage[0] = (byte)ToServerProtocol.initiateFpgaConfigFileRecept;
                     // HostToNetworkOrder swaps to big-endian before BitConverter writes the bytes
                     // in host order, so the target gets network byte order either way.
-                    int tempInt32 = System.Net.IPAddress.HostToNetworkOrder((int)lengthOfFile);
-                    BitConverter.GetBytes(tempInt32).CopyTo(startMessage, 1);
-                    Int16 tempInt16 = System.Net.IPAddress.HostToNetworkOrder((Int16)numPackets);
-                    BitConverter.GetBytes(tempInt16).CopyTo(startMessage, 5);
+                    int fileLengthBigEndian = System.Net.IPAddress.HostToNetworkOrder((int)lengthOfFile);
+                    BitConverter.GetBytes(fileLengthBigEndian).CopyTo(startMessage, 1);
+                    Int16 packetCountBigEndian = System.Net.IPAddress.HostToNetworkOrder((Int16)numPackets);
+                    BitConverter.GetBytes(packetCountBigEndian).CopyTo(startMessage, 5);
 
                     // designFail is cleared before each request so that a value left over from an
                     // earlier exchange cannot be read as this target's reply.
@@ -353,20 +353,19 @@ namespace FlexrRayAnalyzer
                         }
                     }
                     //send file
-                    Int32 remainingPackets = (int)fpgaFileStream.Length;
-                    int tempToInt = Convert.ToInt32(numPackets);
+                    Int32 remainingBytes = (int)fpgaFileStream.Length;
                     byte[] buff = null;
-                    for (int i = 0; i < tempToInt; i++)
+                    for (int i = 0; i < numPackets; i++)
                     {
                         int toSend;
-                        if (remainingPackets > 256)
+                        if (remainingBytes > 256)
                         {
                             toSend = 256;
-                            remainingPackets -= toSend;
+                            remainingBytes -= toSend;
                         }
                         else
                         {
-                            toSend = remainingPackets;
+                            toSend = remainingBytes;
                         }
 
                         // Packet layout: byte 0 is the command, bytes 1-2 are the 1-based
@@ -375,9 +374,9 @@ namespace FlexrRayAnalyzer
                         buff[0] = (byte)ToServerProtocol.sendFpgaConfigFilePayload;                        
                         
                         // add packet position with 2 bytes
-                        UInt16 positionInt = Convert.ToUInt16(i + 1);
-                        Int16 headPosition = System.Net.IPAddress.HostToNetworkOrder((Int16)positionInt);
-                        BitConverter.GetBytes(headPosition).CopyTo(buff, 1);
+                        UInt16 packetNumber = Convert.ToUInt16(i + 1);
+                        Int16 packetNumberBigEndian = System.Net.IPAddress.HostToNetworkOrder((Int16)packetNumber);
+                        BitConverter.GetBytes(packetNumberBigEndian).CopyTo(buff, 1);
                         
                         // Read may return fewer bytes than asked. Any unfilled tail of buff stays
                         // zero and is still sent.
@@ -523,18 +522,18 @@ namespace FlexrRayAnalyzer
             if (comboBoxFPGAFrameSelection.SelectedItem != null)
             {
                 string frameName = comboBoxFPGAFrameSelection.SelectedItem.ToString();
-                UInt32 frameData;
-                UInt32 dataSize, data;
+                UInt32 frameId;
+                UInt32 dataSize, headerWord;
                 foreach (DataGridViewRow transmitRow in dataGridViewTransmitFrames.Rows)
                     if (transmitRow.Cells[0].Value.ToString().Equals(frameName))
                     {
-                        UInt32.TryParse(transmitRow.Cells[2].Value.ToString(), out frameData);
-                        data = frameData; // Frame ID
+                        UInt32.TryParse(transmitRow.Cells[2].Value.ToString(), out frameId);
+                        headerWord = frameId;
                         UInt32.TryParse(transmitRow.Cells[8].Value.ToString(), out dataSize);
                         // Word layout: the frame ID sits in the low bits and the payload size is
                         // shifted left by 11. For example, ID 5 with size 8 gives 5 | (8 << 11) =
                         // 16389. An ID wider than 11 bits would overlap the size.
-                        data |= dataSize << 11; // Data frame data size
+                        headerWord |= dataSize << 11; // Data frame data size
                         // The interface byte is the index of the frame's source controller
                         // (column 1) in the status form's selector, so statusForm must be open.
                         byte fpgaInterface = Convert.ToByte(statusForm.comboBoxFPGASelection.FindString(transmitRow.Cells[1].Value.ToString()));
@@ -549,10 +548,10 @@ namespace FlexrRayAnalyzer
                         {
                             buffer[0] = (byte)ToServerProtocol.sendClusterFrame;
                             buffer[1] = fpgaInterface;
-                            int networkData = System.Net.IPAddress.HostToNetworkOrder((int)data);
+                            int networkData = System.Net.IPAddress.HostToNetworkOrder((int)headerWord);
                             BitConverter.GetBytes(networkData).CopyTo(buffer, 2);
-                            byte[] hexConvert = ConvertHexStringToByteArray(hex);
-                            hexConvert.CopyTo(buffer, 6);
+                            byte[] payload = ConvertHexStringToByteArray(hex);
+                            payload.CopyTo(buffer, 6);
                             if (clientTCP != null)
                                 clientTCP.SendData(buffer);
                             else
