@@ -13,18 +13,18 @@ namespace FlexrRayAnalyzer
     public partial class EnteringForm : Form
     {
         /// <summary>
-        /// Returns 0 both when the child node named by the XPath in text is missing and when its
+        /// Returns 0 both when the child node named by the XPath is missing and when its
         /// inner text is not an integer. A missing node makes SelectSingleNode return null, so the
         /// InnerText access throws and lands in the catch.
         /// </summary>
-        private int parseNodeForInt(XmlNode name, string text)
+        private int parseNodeForInt(XmlNode node, string xpath)
         {
             try
             {
                 int retVal;
-                return int.TryParse(name.SelectSingleNode(text).InnerText, out retVal) ? retVal : 0;
+                return int.TryParse(node.SelectSingleNode(xpath).InnerText, out retVal) ? retVal : 0;
             }
-            catch (NullReferenceException e)
+            catch (NullReferenceException)
             {
                 return 0;
             }
@@ -348,7 +348,7 @@ namespace FlexrRayAnalyzer
                         textBoxFrameCyclePeriod.Text = reader.GetInt32(5).ToString();
                         textBoxFrameBaseCycle.Text = reader.GetInt32(6).ToString();
                         // Monitored is stored as text, and only the exact string "Yes" checks the box.
-                        checkBoxMonitored.Checked = reader.GetString(7).Equals("Yes") ? true : false;
+                        checkBoxMonitored.Checked = reader.GetString(7).Equals("Yes");
                         comboBoxFrameChannel.Text = reader.GetString(8);
                     }
                     reader.Close();
@@ -543,8 +543,6 @@ namespace FlexrRayAnalyzer
                     cmd2.Parameters.Add("@type", SqlDbType.NVarChar).Value = "FPGA";
 
 
-                    // The ECUs group must stay the sixth root node, at index 5, for this lookup to
-                    // find the ECU names.
                     cmd2.Parameters.Add("@ecu", SqlDbType.NVarChar).Value = treeView1.Nodes["ECUs"].Nodes[key-1].Text;
                     cmd2.ExecuteNonQuery();
 

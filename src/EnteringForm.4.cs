@@ -26,21 +26,21 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pdCASRxLowMax = @value WHERE Id = @id";
-                    SqlCommand pdCASRxLowMax = new SqlCommand(construSQLstring, dbConnection);
+                    string query = "UPDATE FPGAs SET pdCASRxLowMax = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
                     // The row key is the node's Index, meaning its position among its siblings. It
                     // is not a value read from the row, so the rows must line up with the tree
                     // order.
-                    pdCASRxLowMax.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
                     // Both values are bound as typed parameters, so the text never becomes part of
                     // the SQL string.
-                    pdCASRxLowMax.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     // A new connection is opened and closed for each keystroke. If ExecuteNonQuery
                     // throws, the finally below still closes it.
                     try
                     {
                         dbConnection.Open();
-                        pdCASRxLowMax.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                     finally
                     {
@@ -72,13 +72,13 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pWakeupPattern = @value WHERE Id = @id";
-                    SqlCommand pWakeupPattern = new SqlCommand(construSQLstring, dbConnection);
+                    string query = "UPDATE FPGAs SET pWakeupPattern = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
                     // Index is zero-based, so the first node under its parent maps to Id 0.
-                    pWakeupPattern.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pWakeupPattern.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pWakeupPattern.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -106,14 +106,14 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pMicroInitialOffsetA = @value WHERE Id = @id";
-                    SqlCommand pMicroInitialOffsetA = new SqlCommand(construSQLstring, dbConnection);
+                    string query = "UPDATE FPGAs SET pMicroInitialOffsetA = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
                     // The same Index is used for both FPGAs and ECUs updates, so one node position
                     // selects the matching Id in either table.
-                    pMicroInitialOffsetA.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pMicroInitialOffsetA.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pMicroInitialOffsetA.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -138,14 +138,14 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pMicroInitialOffsetB = @value WHERE Id = @id";
-                    SqlCommand pMicroInitialOffsetB = new SqlCommand(construSQLstring, dbConnection);
+                    string query = "UPDATE FPGAs SET pMicroInitialOffsetB = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
                     // An Id with no matching row makes the UPDATE affect zero rows. The returned
                     // count is ignored, so nothing is reported.
-                    pMicroInitialOffsetB.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pMicroInitialOffsetB.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pMicroInitialOffsetB.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -168,14 +168,14 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pMacroInitialOffsetA = @value WHERE Id = @id";
-                    SqlCommand pMacroInitialOffsetA = new SqlCommand(construSQLstring, dbConnection);
+                    string query = "UPDATE FPGAs SET pMacroInitialOffsetA = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
                     // The selected node is read when the key is pressed, so changing the selection
                     // between edits moves later writes to another row.
-                    pMacroInitialOffsetA.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pMacroInitialOffsetA.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pMacroInitialOffsetA.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -198,12 +198,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pMacroInitialOffsetB = @value WHERE Id = @id";
-                    SqlCommand pMacroInitialOffsetB = new SqlCommand(construSQLstring, dbConnection);
-                    pMacroInitialOffsetB.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pMacroInitialOffsetB.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pMacroInitialOffsetB = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pMacroInitialOffsetB.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -228,12 +228,12 @@ namespace FlexrRayAnalyzer
                     // The connection string comes from application settings, so every handler
                     // targets the same database.
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pOffsetCorrectionOut = @value WHERE Id = @id";
-                    SqlCommand pOffsetCorrectionOut = new SqlCommand(construSQLstring, dbConnection);
-                    pOffsetCorrectionOut.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pOffsetCorrectionOut.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pOffsetCorrectionOut = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pOffsetCorrectionOut.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -256,12 +256,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pRateCorrectionOut = @value WHERE Id = @id";
-                    SqlCommand pRateCorrectionOut = new SqlCommand(construSQLstring, dbConnection);
-                    pRateCorrectionOut.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pRateCorrectionOut.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pRateCorrectionOut = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pRateCorrectionOut.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -283,12 +283,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pExternOffsetCorrection = @value WHERE Id = @id";
-                    SqlCommand pExternOffsetCorrection = new SqlCommand(construSQLstring, dbConnection);
-                    pExternOffsetCorrection.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pExternOffsetCorrection.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pExternOffsetCorrection = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pExternOffsetCorrection.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -311,12 +311,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pExternRateCorrection = @value WHERE Id = @id";
-                    SqlCommand pExternRateCorrection = new SqlCommand(construSQLstring, dbConnection);
-                    pExternRateCorrection.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pExternRateCorrection.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pExternRateCorrection = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pExternRateCorrection.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -339,12 +339,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection( FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pClusterDriftDamping = @value WHERE Id = @id";
-                    SqlCommand pClusterDriftDamping = new SqlCommand(construSQLstring, dbConnection);
-                    pClusterDriftDamping.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pClusterDriftDamping.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pClusterDriftDamping = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pClusterDriftDamping.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -367,12 +367,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pDecodingCorrection = @value WHERE Id = @id";
-                    SqlCommand pDecodingCorrection = new SqlCommand(construSQLstring, dbConnection);
-                    pDecodingCorrection.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pDecodingCorrection.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pDecodingCorrection = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pDecodingCorrection.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -395,12 +395,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pdAcceptedStartupRange = @value WHERE Id = @id";
-                    SqlCommand pdAcceptedStartupRange = new SqlCommand(construSQLstring, dbConnection);
-                    pdAcceptedStartupRange.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pdAcceptedStartupRange.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pdAcceptedStartupRange = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pdAcceptedStartupRange.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -423,12 +423,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pdMaxDrift = @value WHERE Id = @id";
-                    SqlCommand pdMaxDrift = new SqlCommand(construSQLstring, dbConnection);
-                    pdMaxDrift.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pdMaxDrift.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pdMaxDrift = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pdMaxDrift.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -452,12 +452,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pDelayCompensationA = @value WHERE Id = @id";
-                    SqlCommand pDelayCompensationA = new SqlCommand(construSQLstring, dbConnection);
-                    pDelayCompensationA.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pDelayCompensationA.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pDelayCompensationA = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pDelayCompensationA.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -480,12 +480,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE FPGAs SET pDelayCompensationB = @value WHERE Id = @id";
-                    SqlCommand pDelayCompensationB = new SqlCommand(construSQLstring, dbConnection);
-                    pDelayCompensationB.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pDelayCompensationB.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE FPGAs SET pDelayCompensationB = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pDelayCompensationB.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -531,14 +531,14 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE ECUs SET pMicroPerCycle = @value WHERE Id = @id";
-                    SqlCommand pMicroPerCycle = new SqlCommand(construSQLstring, dbConnection);
+                    string query = "UPDATE ECUs SET pMicroPerCycle = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
                     // The ECUs Id is also the node's sibling position, not a key read from the
                     // row.
-                    pMicroPerCycle.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pMicroPerCycle.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pMicroPerCycle.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -564,12 +564,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE ECUs SET pAllowPassiveToActive = @value WHERE Id = @id";
-                    SqlCommand pAllowPassiveToActive = new SqlCommand(construSQLstring, dbConnection);
-                    pAllowPassiveToActive.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pAllowPassiveToActive.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE ECUs SET pAllowPassiveToActive = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pAllowPassiveToActive.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -592,14 +592,14 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE ECUs SET pdListenTimeout = @value WHERE Id = @id";
-                    SqlCommand pdListenTimeout = new SqlCommand(construSQLstring, dbConnection);
-                    pdListenTimeout.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    string query = "UPDATE ECUs SET pdListenTimeout = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
                     // The parsed value is sent as it is. Zero and negative numbers reach the
                     // database unchanged.
-                    pdListenTimeout.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pdListenTimeout.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -623,12 +623,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE ECUs SET pWakeupPattern = @value WHERE Id = @id";
-                    SqlCommand pWakeupPattern = new SqlCommand(construSQLstring, dbConnection);
-                    pWakeupPattern.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pWakeupPattern.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE ECUs SET pWakeupPattern = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pWakeupPattern.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -651,12 +651,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE ECUs SET pLatestTx = @value WHERE Id = @id";
-                    SqlCommand pLatestTx = new SqlCommand(construSQLstring, dbConnection);
-                    pLatestTx.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pLatestTx.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE ECUs SET pLatestTx = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pLatestTx.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -680,12 +680,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE ECUs SET pMicroInitialOffsetA = @value WHERE Id = @id";
-                    SqlCommand pMicroInitialOffsetA = new SqlCommand(construSQLstring, dbConnection);
-                    pMicroInitialOffsetA.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pMicroInitialOffsetA.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE ECUs SET pMicroInitialOffsetA = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pMicroInitialOffsetA.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else
@@ -708,12 +708,12 @@ namespace FlexrRayAnalyzer
                 if (result)
                 {
                     SqlConnection dbConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                    string construSQLstring = "UPDATE ECUs SET pMicroInitialOffsetB = @value WHERE Id = @id";
-                    SqlCommand pMicroInitialOffsetB = new SqlCommand(construSQLstring, dbConnection);
-                    pMicroInitialOffsetB.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
-                    pMicroInitialOffsetB.Parameters.Add("@value", SqlDbType.Int).Value = number;
+                    string query = "UPDATE ECUs SET pMicroInitialOffsetB = @value WHERE Id = @id";
+                    SqlCommand cmd = new SqlCommand(query, dbConnection);
+                    cmd.Parameters.Add("@id", SqlDbType.Int).Value = treeView1.SelectedNode.Index;
+                    cmd.Parameters.Add("@value", SqlDbType.Int).Value = number;
                     dbConnection.Open();
-                    pMicroInitialOffsetB.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     dbConnection.Close();
                 }
                 else

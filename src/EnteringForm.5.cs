@@ -87,7 +87,7 @@ namespace FlexrRayAnalyzer
             }
         }
 
-        private void textBoxECUOffsetCorrectionoOut_TextChanged(object sender, EventArgs e)
+        private void textBoxECUOffsetCorrectionOut_TextChanged(object sender, EventArgs e)
         {
             if (DBUpdateAllowed)
             {
@@ -379,7 +379,7 @@ namespace FlexrRayAnalyzer
 
         /// <summary>
         /// Selecting the control unit mapped to the microcontroller. Combo position 0 means no
-        /// control unit; position n (n &gt; 0) stands for child n-1 of tree node 5, and ECUs.Id n-1
+        /// control unit; position n (n &gt; 0) stands for child n-1 of the ECUs tree node, and ECUs.Id n-1
         /// is the row read for it. The handler loads that row into the MCU text boxes, then gives
         /// all frames whose SourceECU is that unit's name the mapping "MCU" and releases every
         /// other frame still mapped to "MCU". previousECUMCUIndex is read before it is overwritten
@@ -884,8 +884,7 @@ namespace FlexrRayAnalyzer
         }
 
         /// <summary>
-        /// Unlike the other controls, this Enter has no matching Leave here, so nothing in this
-        /// file closes the gate when this control loses focus.
+        /// Its Leave, which closes the gate again, is checkBoxMonitored_Leave.
         /// </summary>
         private void checkBoxMonitored_Enter(object sender, EventArgs e)
         {

@@ -1362,7 +1362,7 @@ namespace FlexrRayAnalyzer
             this.textBoxECUOffsetCorrectionOut.Location = new System.Drawing.Point(210, 292);
             this.textBoxECUOffsetCorrectionOut.Size = new System.Drawing.Size(170, 20);
             this.textBoxECUOffsetCorrectionOut.Name = "textBoxECUOffsetCorrectionOut";
-            this.textBoxECUOffsetCorrectionOut.TextChanged += new System.EventHandler(this.textBoxECUOffsetCorrectionoOut_TextChanged);
+            this.textBoxECUOffsetCorrectionOut.TextChanged += new System.EventHandler(this.textBoxECUOffsetCorrectionOut_TextChanged);
             this.textBoxECUOffsetCorrectionOut.Enter += new System.EventHandler(this.textBoxECUOffsetCorrectionOut_Enter);
             this.textBoxECUOffsetCorrectionOut.Leave += new System.EventHandler(this.textBoxECUOffsetCorrectionOut_Leave);
             // 
