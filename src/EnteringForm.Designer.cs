@@ -2184,7 +2184,7 @@ namespace FlexrRayAnalyzer
             this.comboBoxMCUFrameSelection.Size = new System.Drawing.Size(200, 21);
             this.comboBoxMCUFrameSelection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxMCUFrameSelection.Name = "comboBoxMCUFrameSelection";
-            this.comboBoxMCUFrameSelection.SelectedIndexChanged += new System.EventHandler(this.comboBoxFrameSelection_SelectedIndexChanged);
+            this.comboBoxMCUFrameSelection.SelectedIndexChanged += new System.EventHandler(this.comboBoxMCUFrameSelection_SelectedIndexChanged);
             // 
             // textBoxMCUDataMonitoring
             // 

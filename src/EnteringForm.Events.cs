@@ -411,29 +411,29 @@ namespace FlexrRayAnalyzer
                     // selection is sent.
                     if (row.Cells[0].Value.ToString().Equals(selectedItem))
                     {
-                        int length;
+                        int slotId;
                         // Column 2 holds the slot id as stored by
-                        // textBoxEditorFPGASlotId_Validated. It fills bits 0..10 of the config
+                        // textBoxEditorMCUSlotId_Validated. It fills bits 0..10 of the config
                         // word.
-                        int.TryParse(row.Cells[2].Value.ToString(), out length);
+                        int.TryParse(row.Cells[2].Value.ToString(), out slotId);
                         
 
-                        uint transmitConfigParameter = int32ToUint32(length);
+                        uint transmitConfigParameter = int32ToUint32(slotId);
 
-                        int macro, cycle;
-                        int.TryParse(row.Cells[4].Value.ToString(), out macro);
-                        int.TryParse(row.Cells[5].Value.ToString(), out cycle);
+                        int baseCycle, cyclePeriod;
+                        int.TryParse(row.Cells[4].Value.ToString(), out baseCycle);
+                        int.TryParse(row.Cells[5].Value.ToString(), out cyclePeriod);
 
                         try
                         {
                             // Convert.ToByte throws OverflowException for values outside 0..255,
                             // which aborts the send.
-                            byte macroByte = Convert.ToByte(macro);
-                            byte cycleByte = Convert.ToByte(cycle);
+                            byte baseCycleByte = Convert.ToByte(baseCycle);
+                            byte cyclePeriodByte = Convert.ToByte(cyclePeriod);
                             // The cycle code is the sum of the column 4 and column 5 values,
                             // placed from bit 11 upward.
-                            int cycleHex = Convert.ToInt32(macroByte + cycleByte);
-                            transmitConfigParameter |= int32ToUint32(cycleHex) << 11;
+                            int cycleCode = baseCycleByte + cyclePeriodByte;
+                            transmitConfigParameter |= int32ToUint32(cycleCode) << 11;
                         }
                         catch (System.OverflowException)
                         {
@@ -458,8 +458,7 @@ namespace FlexrRayAnalyzer
                         // byteLength characters. Shorter payloads leave the remaining bytes zero.
                         if ((payload.Length / 2) <= byteLength)
                         {
-                            // Command 9 sends a data frame.
-                            sendBuffer[0] = 9;
+                            sendBuffer[0] = MCU_TX_FRAME_DATA_UPDATE;
                             // The config word goes out in network byte order (big-endian)
                             // regardless of the host.
                             int networkConfigParameter = IPAddress.HostToNetworkOrder((int)(transmitConfigParameter));
@@ -528,7 +527,7 @@ namespace FlexrRayAnalyzer
                 {
                     // Fields are separated by ';' and every field, including the last one, is
                     // followed by a separator. Headers are written in upper case.
-                    sw.Write(column.HeaderText.ToString().ToUpper() + ";");    // complete control over formatting of each name, prevents breaking of csv file through non-standard column names
+                    sw.Write(column.HeaderText.ToUpper() + ";");    // complete control over formatting of each name, prevents breaking of csv file through non-standard column names
                 }
                 sw.WriteLine();
 
@@ -613,8 +612,7 @@ namespace FlexrRayAnalyzer
                 else
                 {
                     byte[] sendBuffer = new byte[1];
-                    // Command 10 is the coldstart command.
-                    sendBuffer[0] = 10;
+                    sendBuffer[0] = MCU_COLDSTART;
                     
                     
 
@@ -684,7 +682,7 @@ namespace FlexrRayAnalyzer
             }
             else
             {
-                byte[] sendBuffer = { 1 };
+                byte[] sendBuffer = { CONFIG_READOUT_REQUEST };
                 // Command 1 requests a state readout. The state machine is told that this
                 // request is pending before it is sent, so a quick reply finds the awaiting state.
                 stateMachine.ProcessEvent(StateMachine.Events.fpgaReadoutRequestSent);
@@ -714,7 +712,7 @@ namespace FlexrRayAnalyzer
             {
                 // Command 11 is the join command. It needs the same WAKEUP_POSSIBLE state as the
                 // coldstart.
-                byte[] sendBuffer = { 11 };
+                byte[] sendBuffer = { MCU_JOIN };
                 
 
                 if (clientTCP != null)
@@ -757,7 +755,7 @@ namespace FlexrRayAnalyzer
         /// <summary>
         /// loads the data of a frame to the controls when the frame is selected
         /// </summary>
-        private void comboBoxFrameSelection_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBoxMCUFrameSelection_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (comboBoxMCUFrameSelection.Items.Count > 0)
             {
@@ -830,7 +828,7 @@ namespace FlexrRayAnalyzer
         public void tcpReceiveCallback(Object sender, Command arg)
         {
             // identify whether it is a state machine event or a task
-            if (arg.command == 9)        // task info
+            if (arg.command == (byte)device_2_host_commands.MCU_SENDS_TASK_LIST)
             {
                 // This runs on the receive thread, so the task tree is cleared and filled only
                 // through Invoke.

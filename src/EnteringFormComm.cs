@@ -80,8 +80,8 @@ namespace FlexrRayAnalyzer
                                     //This response contains the information about which firmware version is present, this is used to ensure correct software version matching
                                     //the response to the request for the supported commands is also here and by comparing it to the implemented commands the user is informed about missing features
                                     case (byte)device_2_host_commands.SUPPORTED_COMMANDS:
-                                        int hardwareMajorVersion = arg.data[0];
-                                        int hardwareMinorVersion = arg.data[1];
+                                        int firmwareMajorVersion = arg.data[0];
+                                        int firmwareMinorVersion = arg.data[1];
                                         // The count byte is clamped to the bytes actually present,
                                         // so a short reply never reads past the end; e.g. a count
                                         // of 10 in a 8-byte reply yields 5 command ids.
@@ -99,15 +99,15 @@ namespace FlexrRayAnalyzer
                                         // Only firmware 1.0 counts as matching; any other version
                                         // still proceeds to pairing, the missing commands are only
                                         // reported.
-                                        if ((hardwareMajorVersion != 1) || (hardwareMinorVersion != 0))
+                                        if ((firmwareMajorVersion != 1) || (firmwareMinorVersion != 0))
                                         {
                                             commandsStringBuilder.Append("The firmware version doesn't match the application version.\n");
                                             if (commandList.Count > 0)
                                             {
                                                 commandsStringBuilder.Append("Following commands are not supported by the firmware:\n");
-                                                foreach (byte i in commandList)
+                                                foreach (byte missingCommand in commandList)
                                                 {
-                                                    commandsStringBuilder.Append(commands[i] + "\n");
+                                                    commandsStringBuilder.Append(commands[missingCommand] + "\n");
                                                 }
                                                 MessageBox.Show(commandsStringBuilder.ToString(), "Unsupported commands", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                                             }
@@ -118,9 +118,9 @@ namespace FlexrRayAnalyzer
                                             {
                                                 commandsStringBuilder.Append("Critical error! The versions match but not all commands are supported.\n");
                                                 commandsStringBuilder.Append("Following commands are not supported by the firmware:\n");
-                                                foreach (byte i in commandList)
+                                                foreach (byte missingCommand in commandList)
                                                 {
-                                                    commandsStringBuilder.Append(commands[i] + "\n");
+                                                    commandsStringBuilder.Append(commands[missingCommand] + "\n");
                                                 }
                                                 MessageBox.Show(commandsStringBuilder.ToString(), "Critical Error - Unsupported commands", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                                             }
@@ -182,8 +182,7 @@ namespace FlexrRayAnalyzer
                                         // configuration menu handler, so that handler must have
                                         // run before this reply is processed.
                                         UInt32 config2 = Convert.ToUInt32(config.staticTotal + config.dynamicTotal);
-                                        UInt32 config3 = config1 | config2;
-                                        configList.Add(config3);
+                                        configList.Add(config1 | config2);
 
                                         //the above builds "Total pre-defined slots", remaining slots will be dynamic
 
@@ -200,23 +199,23 @@ namespace FlexrRayAnalyzer
                                             // words, rounding up; e.g. 7 bytes gives 4 words,
                                             // placed from bit 11.
                                             config4 |= int32ToUint32(((dataReader.GetInt32(1) + 1) / 2)) << 11; //configuration of payload length
-                                            string channelTest = dataReader.GetString(4);
-                                            byte channelSelector3;
-                                            if (channelTest.Equals("A"))
+                                            string channel = dataReader.GetString(4);
+                                            byte channelSelector;
+                                            if (channel.Equals("A"))
                                             {
-                                                channelSelector3 = (byte)1;
+                                                channelSelector = 1;
                                             }
-                                            else if (channelTest.Equals("B"))
+                                            else if (channel.Equals("B"))
                                             {
-                                                channelSelector3 = (byte)2;
+                                                channelSelector = 2;
                                             }
                                             else
                                             {
                                                 // Any channel text other than "A" or "B" selects
                                                 // both channels (3).
-                                                channelSelector3 = (byte)3;
+                                                channelSelector = 3;
                                             }
-                                            config4 |= int32ToUint32(channelSelector3) << 18; //configuration of channel selector
+                                            config4 |= int32ToUint32(channelSelector) << 18; //configuration of channel selector
                                             int baseCycleInt = dataReader.GetInt32(2); //configuration of cycle code
                                             int cyclePeriodInt = dataReader.GetInt32(3);
                                             int cycleCodeInt;
@@ -228,7 +227,7 @@ namespace FlexrRayAnalyzer
                                                 // fit a byte and then added to form the cycle code;
                                                 // e.g. base 1 and period 4 give 5, placed from bit
                                                 // 20.
-                                                cycleCodeInt = Convert.ToInt32(bc + pc);
+                                                cycleCodeInt = bc + pc;
                                             }
                                             catch (OverflowException)
                                             {
@@ -259,20 +258,20 @@ namespace FlexrRayAnalyzer
                                                 int.TryParse(dgvr.Cells[2].Value.ToString(), out int slotIndex);
                                                 UInt32 config5;
                                                 config5 = int32ToUint32(slotIndex); // configuration of slot index
-                                                int.TryParse(dgvr.Cells[8].Value.ToString(), out int pl);
-                                                config5 |= int32ToUint32((pl + 1) / 2) << 11; // configuration of payload length
+                                                int.TryParse(dgvr.Cells[8].Value.ToString(), out int payloadLength);
+                                                config5 |= int32ToUint32((payloadLength + 1) / 2) << 11; // configuration of payload length
                                                 byte channelSelector;
                                                 if (dgvr.Cells[3].Value.ToString().Equals("A"))
                                                 {
-                                                    channelSelector = (byte)1;
+                                                    channelSelector = 1;
                                                 }
                                                 else if (dgvr.Cells[3].Value.ToString().Equals("B"))
                                                 {
-                                                    channelSelector = (byte)2;
+                                                    channelSelector = 2;
                                                 }
                                                 else
                                                 {
-                                                    channelSelector = (byte)3;
+                                                    channelSelector = 3;
                                                 }
                                                 config5 |= int32ToUint32(channelSelector) << 18; // configuration of channel selector
                                                 int.TryParse(dgvr.Cells[4].Value.ToString(), out int baseCycle);
@@ -282,7 +281,7 @@ namespace FlexrRayAnalyzer
                                                 {
                                                     byte bc = Convert.ToByte(baseCycle);
                                                     byte cr = Convert.ToByte(cycleRepetition);
-                                                    cycleCode = Convert.ToInt32(bc + cr);
+                                                    cycleCode = bc + cr;
                                                 }
                                                 catch (OverflowException)
                                                 {
@@ -293,7 +292,7 @@ namespace FlexrRayAnalyzer
                                                 config5 |= int32ToUint32(1) << 27; // configuration of monitored slot index
                                                 // Bit 28 flags a startup and sync frame; "Only Sync"
                                                 // rows leave it clear here.
-                                                config5 |= int32ToUint32(dgvr.Cells[6].Value.ToString().Equals("Startup & Sync") ? (byte)1 : (byte)0) << 28; // configuration whether it is startup or sync frame
+                                                config5 |= int32ToUint32(dgvr.Cells[6].Value.ToString().Equals("Startup & Sync") ? 1 : 0) << 28; // configuration whether it is startup or sync frame
                                                 configList.Add(config5);
                                             }
                                         }
@@ -340,7 +339,7 @@ namespace FlexrRayAnalyzer
                                             this.Invoke(new AddFpgaControllerNode(addFpgaControllerNode), new Object[] { "FGPA_Controller" + (i + 1).ToString() });
                                         }
                                         break;
-                                    case (byte)device_2_host_commands.RECCORD_STATE_UPDATE:
+                                    case (byte)device_2_host_commands.RECORD_STATE_UPDATE:
                                         break;
                                     default:
                                         MessageBox.Show("Error:Received an unexpected message in the " + stateMachine.State.ToString() + "! Message received response code: " + arg.command, "State Machine Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -485,7 +484,7 @@ namespace FlexrRayAnalyzer
                                         stateMachine.ProcessEvent(StateMachine.Events.startupFail);
                                         MessageBox.Show("Startup attempt failed! You may try again.", "Startup Failure", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                                         break;
-                                    case (byte)device_2_host_commands.RECCORD_STATE_UPDATE:
+                                    case (byte)device_2_host_commands.RECORD_STATE_UPDATE:
                                         // Timestamps are milliseconds since the stopwatch started;
                                         // diff is the gap to the previous record, so the first
                                         // record measures from whatever lastAddedTime held.
@@ -523,7 +522,7 @@ namespace FlexrRayAnalyzer
 
                                         string nit = (arg.data[2] & 0x40) == 0x40 ? "Yes" : "No";
                                         string cas = (arg.data[2] & 0x80) == 0x80 ? "Yes" : "No";
-                                        int cC = arg.data[3]; // cycle count
+                                        int cycleCount = arg.data[3];
                                         // Everything from index 4 on is shown as the payload hex
                                         // string.
                                         string payLoad = ByteArrayToHexViaLookup32(arg.data, 4);
@@ -537,7 +536,7 @@ namespace FlexrRayAnalyzer
                                         nit, //col5
                                         cas, //col6
                                         (recordSlotId > staticSlots) ? "Yes" : "No", //col7
-                                        cC.ToString(), //col8
+                                        cycleCount.ToString(), //col8
                                         payLoad, //col9
                                         ecuForSlotId(recordSlotId) //col10
                                     };
@@ -555,7 +554,7 @@ namespace FlexrRayAnalyzer
                             case StateMachine.States.MCU_FR_ACTIVE:
                                 switch (arg.command)
                                 {
-                                    case (byte)device_2_host_commands.RECCORD_STATE_UPDATE:
+                                    case (byte)device_2_host_commands.RECORD_STATE_UPDATE:
                                         long timestamp = stopWatch.ElapsedMilliseconds;
                                         long diff = timestamp - System.Threading.Interlocked.Exchange(ref lastAddedTime, timestamp);
 
@@ -584,7 +583,7 @@ namespace FlexrRayAnalyzer
 
                                         string nit = (arg.data[2] & 0x40) == 0x40 ? "Yes" : "No";
                                         string cas = (arg.data[2] & 0x80) == 0x80 ? "Yes" : "No";
-                                        int cC = arg.data[3]; // cycle count
+                                        int cycleCount = arg.data[3];
                                         string payLoad = ByteArrayToHexViaLookup32(arg.data, 4);
 
                                         string[] monitoringValue = {
@@ -596,7 +595,7 @@ namespace FlexrRayAnalyzer
                                         nit, //col5
                                         cas, //col6
                                         (recordSlotId > staticSlots) ? "Yes" : "No", //col7
-                                        cC.ToString(), //col8
+                                        cycleCount.ToString(), //col8
                                         payLoad, //col9
                                         ecuForSlotId(recordSlotId) //col10
                                     };
@@ -738,8 +737,8 @@ namespace FlexrRayAnalyzer
 
             // The configuration words above are already built, but nothing is sent unless the
             // static slot count parses.
-            bool exception = int.TryParse(textBoxNumberOfStaticSlots.Text, out int numberOfStaticSlots);
-            if (exception == false)
+            bool parseSuccess = int.TryParse(textBoxNumberOfStaticSlots.Text, out int numberOfStaticSlots);
+            if (parseSuccess == false)
             {
                 MessageBox.Show("Number of static slots not defined. Cannot send configuration!",
                 "Missing Number of Static Slots",
@@ -776,8 +775,8 @@ namespace FlexrRayAnalyzer
             {
                 if (dgvr.Cells[1].Value.ToString().Equals("MCU"))
                 {
-                    int.TryParse(dgvr.Cells[2].Value.ToString(), out int iValue);
-                    if (iValue > numberOfStaticSlots)
+                    int.TryParse(dgvr.Cells[2].Value.ToString(), out int slotId);
+                    if (slotId > numberOfStaticSlots)
                     {
                         dynamicSlotCounter++;
                     }

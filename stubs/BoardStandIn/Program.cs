@@ -224,7 +224,7 @@ static class BoardStandIn
                     mcuActive = false;
                     break;
                 case MCU_TX_FRAME_DATA_UPDATE:
-                    if (mcuActive && m.Length >= 5) Reply(device_2_host_commands.RECCORD_STATE_UPDATE, Record(m));
+                    if (mcuActive && m.Length >= 5) Reply(device_2_host_commands.RECORD_STATE_UPDATE, Record(m));
                     break;
                 // The FPGA manager (FPGAStatusForm.fpgaDispatcher) reads the controller index in
                 // data[0] and the codes 8 (parameters confirmed), 23 (buffer configured) and
@@ -275,7 +275,7 @@ static class BoardStandIn
         }
 
         /// <summary>
-        /// RECCORD_STATE_UPDATE payload for a frame data update [9, word, payload]:
+        /// RECORD_STATE_UPDATE payload for a frame data update [9, word, payload]:
         /// [status, slot id bits 0-7, slot id bits 8-10 | channel (0x20 A, 0x10 B), cycle, payload].
         /// The slot id is word bits 0-10; the channel is not in the word or in the transmit
         /// definitions (5), so it comes from the slot package (4): the word for that slot id,
