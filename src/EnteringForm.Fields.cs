@@ -22,12 +22,12 @@ namespace FlexrRayAnalyzer
         private const byte MCU_JOIN = 11;
         private const byte MCU_HALT = 12;
         private const byte MCU_FREEZE = 13;
-        private const byte FPGA_FR_CONFIG = 14;
-        private const byte FPGA_TX_FRAME_DATA_DEFINITION = 15;
+        internal const byte FPGA_FR_CONFIG = 14;
+        internal const byte FPGA_TX_FRAME_DATA_DEFINITION = 15;
         private const byte FPGA_TX_FRAME_DATA_UPDATE = 16;
-        private const byte FPGA_COLDSTART = 17;
-        private const byte FPGA_JOIN = 18;
-        private const byte FPGA_HALT = 19;
+        internal const byte FPGA_COLDSTART = 17;
+        internal const byte FPGA_JOIN = 18;
+        internal const byte FPGA_HALT = 19;
         private const byte AVAILABLE_TASKS_REQUEST = 21;
         private const byte RUN_TASK = 22;
         private const byte SUSPEND_TASK = 23;

@@ -80,9 +80,9 @@ namespace FlexrRayAnalyzer
                         {
                             // Fetch parameters from the DB
                             SqlConnection myConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                            string myInsertQuery = "SELECT ECUMapping, pMicroPerCycle,pAllowPassiveToActive,pdListenTimeout,pdCASRxLowMax,pWakeupPattern,\r\n                                 pMicroInitialOffsetA,pMicroInitialOffsetB,pMacroInitialOffsetA,pMacroInitialOffsetB,pOffsetCorrectionOut,\r\n                                 pRateCorrectionOut,pExternOffsetCorrection,pExternRateCorrection,pClusterDriftDamping,pDecodingCorrection,\r\n                                pdAcceptedStartupRange,pdMaxDrift,pDelayCompensationA,pDelayCompensationB FROM FPGAs WHERE Id = @id";
+                            string selectQuery = "SELECT ECUMapping, pMicroPerCycle,pAllowPassiveToActive,pdListenTimeout,pdCASRxLowMax,pWakeupPattern,\r\n                                 pMicroInitialOffsetA,pMicroInitialOffsetB,pMacroInitialOffsetA,pMacroInitialOffsetB,pOffsetCorrectionOut,\r\n                                 pRateCorrectionOut,pExternOffsetCorrection,pExternRateCorrection,pClusterDriftDamping,pDecodingCorrection,\r\n                                pdAcceptedStartupRange,pdMaxDrift,pDelayCompensationA,pDelayCompensationB FROM FPGAs WHERE Id = @id";
 
-                            SqlCommand mySqlCommand = new SqlCommand(myInsertQuery, myConnection);
+                            SqlCommand mySqlCommand = new SqlCommand(selectQuery, myConnection);
                             // The controller's position in the selection combobox is used directly
                             // as the database Id and, further down, as the index byte in the
                             // command.
@@ -232,17 +232,16 @@ namespace FlexrRayAnalyzer
                                 // Byte 0 is the command code (14 for the parameter set) and byte 1
                                 // is the controller index. Convert.ToByte throws if the index is
                                 // above 255.
-                                buff[0] = 14;
+                                buff[0] = EnteringForm.FPGA_FR_CONFIG;
                                 buff[1] = Convert.ToByte(index);
                                 foreach (uint value in configurations)
                                 {
-                                    uint temp = value;
                                     // HostToNetworkOrder swaps the value to big-endian before
                                     // BitConverter writes it, so each 32-bit word goes out most
                                     // significant byte first whatever the host order is. The uint
                                     // is cast to int only to reach this overload; the bit pattern
                                     // is kept, so a value such as 0x80000000 is sent unchanged.
-                                    int n = IPAddress.HostToNetworkOrder((int)temp);
+                                    int n = IPAddress.HostToNetworkOrder((int)value);
                                     BitConverter.GetBytes(n).CopyTo(buff, j);   // UInt32 is 4 bytes wide
 
                                     j += 4;  // move next 4 bytes              
@@ -288,59 +287,59 @@ namespace FlexrRayAnalyzer
                                         // is the identifier (Word 0)
                                         uint.TryParse(row.Cells[2].Value.ToString(), out rowReg);
 
-                                        uint temp = 0;
+                                        uint payloadLength = 0;
                                         // The identifier is expected to fit in the low 16 bits,
                                         // because the payload length is OR-ed in from bit 16. A
                                         // larger value would mix its bits with the length and the
                                         // other fields.
-                                        uint.TryParse(row.Cells[8].Value.ToString(), out temp);// temp is payload length in 2 byte words
+                                        uint.TryParse(row.Cells[8].Value.ToString(), out payloadLength);
                                         // Layout of word 0: bits 0-15 identifier, bits 16-23
                                         // payload length, bits 24-25 sync/startup flags, bits
                                         // 26-27 channel mask, bits 28-31 trigger code. For
                                         // example, identifier 5, length 4, channel A, "Startup &
                                         // Sync" and "Every Cycle" give 0x1B040005.
-                                        rowReg = rowReg | (temp << 16);    // insert the payload length (Word 0)
+                                        rowReg = rowReg | (payloadLength << 16);    // insert the payload length (Word 0)
 
                                         // Set the communication channel (Word 0)
-                                        uint temp2 = 0;
+                                        uint channelMask = 0;
                                         // The channel mask is 0x2 for A and 0x1 for B. Any other
                                         // text, such as both channels, sets both bits (0x3).
                                         if (row.Cells[3].Value.ToString().Equals("A"))
                                         {
-                                            temp2 = 0x2;
+                                            channelMask = 0x2;
                                         }
                                         else if (row.Cells[3].Value.ToString().Equals("B"))
                                         {
-                                            temp2 = 0x1;
+                                            channelMask = 0x1;
                                         }
                                         else
                                         {
-                                            temp2 = 0x3;
+                                            channelMask = 0x3;
                                         }
-                                        rowReg = rowReg | (temp2 << 26);
+                                        rowReg = rowReg | (channelMask << 26);
 
-                                        uint temp3 = 0;
+                                        uint code = 0;
                                         // The flags are 0x3 for startup plus sync, 0x2 for sync
                                         // only and 0 otherwise.
                                         if (row.Cells[6].Value.ToString().Equals("Startup & Sync"))
                                         {
-                                            temp3 = 0x3;
+                                            code = 0x3;
                                         }
                                         else if (row.Cells[6].Value.ToString().Equals("Only Sync"))
                                         {
-                                            temp3 = 0x2;
+                                            code = 0x2;
                                         }
                                         else
                                         {
-                                            temp3 = 0x0;
+                                            code = 0x0;
                                         }
-                                        rowReg = rowReg | (temp3 << 24);
+                                        rowReg = rowReg | (code << 24);
 
                                         // Find in the DB the rest of the data
                                         SqlConnection myConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                                        string myInsertQuery = "SELECT FrameName,TriggerType,Timestamp,Macrotick,Cycle FROM Triggers WHERE FrameName = @name";
+                                        string selectQuery = "SELECT FrameName,TriggerType,Timestamp,Macrotick,Cycle FROM Triggers WHERE FrameName = @name";
 
-                                        SqlCommand mySqlCommand = new SqlCommand(myInsertQuery, myConnection);
+                                        SqlCommand mySqlCommand = new SqlCommand(selectQuery, myConnection);
                                         mySqlCommand.Parameters.Add("@name", SqlDbType.NVarChar).Value = row.Cells[0].Value;
 
                                         myConnection.Open();
@@ -358,13 +357,13 @@ namespace FlexrRayAnalyzer
                                                 {                                               
                                                     // The size is the 2 header bytes, plus 4 bytes per
                                                     // configuration word, plus the payload bytes. The
-                                                    // Timestamp trigger has 3 words, so temp + 14. This
-                                                    // needs the hex data in column 9 to be exactly temp
+                                                    // Timestamp trigger has 3 words, so payloadLength + 14. This
+                                                    // needs the hex data in column 9 to be exactly payloadLength
                                                     // bytes long, or the CopyTo below overruns or leaves
                                                     // trailing zeros.
-                                                    buff = new byte[temp + 14];
-                                                    temp3 = 4;
-                                                    rowReg = rowReg | (temp3 << 28);
+                                                    buff = new byte[payloadLength + 14];
+                                                    code = 4;
+                                                    rowReg = rowReg | (code << 28);
                                                     configurations.Add(rowReg);
                                                     // The 64-bit timestamp is split into two words, low
                                                     // half first and then high half.
@@ -377,10 +376,10 @@ namespace FlexrRayAnalyzer
                                             case "Macrotick":
                                                 {
                                                     // The Macrotick trigger has 2 words (the header word
-                                                    // plus the macrotick), so temp + 10.
-                                                    buff = new byte[temp + 10];
-                                                    temp3 = 5;
-                                                    rowReg = rowReg | (temp3 << 28);
+                                                    // plus the macrotick), so payloadLength + 10.
+                                                    buff = new byte[payloadLength + 10];
+                                                    code = 5;
+                                                    rowReg = rowReg | (code << 28);
                                                     configurations.Add(rowReg);
                                                     rowReg = Convert.ToUInt32(triggerConfigurations.GetInt32(3));
                                                     configurations.Add(rowReg);
@@ -388,9 +387,9 @@ namespace FlexrRayAnalyzer
                                                 }
                                             case "Macrotick and Cycle":
                                                 {
-                                                    buff = new byte[temp + 10];
-                                                    temp3 = 6;
-                                                    rowReg = rowReg | (temp3 << 28);
+                                                    buff = new byte[payloadLength + 10];
+                                                    code = 6;
+                                                    rowReg = rowReg | (code << 28);
                                                     configurations.Add(rowReg);
                                                     rowReg = Convert.ToUInt32(triggerConfigurations.GetInt32(3));                                                    
                                                     // The macrotick is in the low 16 bits and the cycle
@@ -402,34 +401,34 @@ namespace FlexrRayAnalyzer
                                                 }
                                             case "Every Cycle":
                                                 {
-                                                    // These triggers have only the header word, so temp
+                                                    // These triggers have only the header word, so payloadLength
                                                     // + 6.
-                                                    buff = new byte[temp + 6];
-                                                    temp3 = 1;
-                                                    rowReg = rowReg | (temp3 << 28);
+                                                    buff = new byte[payloadLength + 6];
+                                                    code = 1;
+                                                    rowReg = rowReg | (code << 28);
                                                     configurations.Add(rowReg);
                                                     break;                                                    
                                                 }
                                             case "Every Odd Cycle":
                                                 {
-                                                    buff = new byte[temp + 6];
-                                                    temp3 = 2;
-                                                    rowReg = rowReg | (temp3 << 28);
+                                                    buff = new byte[payloadLength + 6];
+                                                    code = 2;
+                                                    rowReg = rowReg | (code << 28);
                                                     configurations.Add(rowReg);
                                                     break;
                                                 }                                                
                                             case "Every Even Cycle":
                                                 {                                                    
-                                                    buff = new byte[temp + 6];
-                                                    temp3 = 3;
-                                                    rowReg = rowReg | (temp3 << 28);
+                                                    buff = new byte[payloadLength + 6];
+                                                    code = 3;
+                                                    rowReg = rowReg | (code << 28);
                                                     configurations.Add(rowReg);
                                                     break;                                                    
                                                 }
                                             case "Immediately":
                                                 {
                                                     // "Immediately" leaves trigger code 0 in bits 28-31.
-                                                    buff = new byte[temp + 6];
+                                                    buff = new byte[payloadLength + 6];
                                                     configurations.Add(rowReg);
                                                     break;
                                                 }
@@ -449,26 +448,25 @@ namespace FlexrRayAnalyzer
 
                                         // Build the frame configuration command
                                         
-                                        buff[0] = 15;
+                                        buff[0] = EnteringForm.FPGA_TX_FRAME_DATA_DEFINITION;
                                         buff[1] = Convert.ToByte(index);                                        
                                         
                                         int j = 2;   // first two values are for the command
                                         foreach (uint value in configurations)
                                         {
-                                            uint tempo = value;
-                                            int n = IPAddress.HostToNetworkOrder((int)tempo);
+                                            int n = IPAddress.HostToNetworkOrder((int)value);
                                             BitConverter.GetBytes(n).CopyTo(buff, j);   // UInt32 is 4 bytes wide
 
                                             j += 4;  // move next 4 bytes                     
                                         }
 
                                         // Get the string from the grid and transform it to bytes
-                                        string datahex = EnteringForm.dGVtBStringValue(row.Cells[9]);
-                                        byte[] datahexa = EnteringForm.ConvertHexStringToByteArray(datahex);
+                                        string payloadHex = EnteringForm.dGVtBStringValue(row.Cells[9]);
+                                        byte[] payloadBytes = EnteringForm.ConvertHexStringToByteArray(payloadHex);
                                         // The payload bytes come right after the configuration
                                         // words. The buffer size assumes their count equals the
                                         // length read from column 8.
-                                        datahexa.CopyTo(buff, j);
+                                        payloadBytes.CopyTo(buff, j);
 
                                         if (parentForm.clientTCP != null)
                                         {
@@ -542,9 +540,9 @@ namespace FlexrRayAnalyzer
                                 else
                                 {
                                     SqlConnection myConnection = new SqlConnection(FlexrRayAnalyzer.Properties.Settings.Default.FlexRayDBConnectionString);
-                                    string myInsertQuery = "SELECT TriggerType FROM Triggers WHERE FrameName = @name";
+                                    string selectQuery = "SELECT TriggerType FROM Triggers WHERE FrameName = @name";
 
-                                    SqlCommand mySqlCommand = new SqlCommand(myInsertQuery, myConnection);
+                                    SqlCommand mySqlCommand = new SqlCommand(selectQuery, myConnection);
                                     mySqlCommand.Parameters.Add("@name", SqlDbType.NVarChar).Value = startupFrameName;
 
                                     myConnection.Open();
@@ -561,7 +559,7 @@ namespace FlexrRayAnalyzer
                                     else
                                     {
                                         byte[] buff = new byte[2];
-                                        buff[0] = 17;
+                                        buff[0] = EnteringForm.FPGA_COLDSTART;
                                         buff[1] = Convert.ToByte(index);
 
                                         if (parentForm.clientTCP != null)
@@ -589,7 +587,7 @@ namespace FlexrRayAnalyzer
                             if (stateMachines[index].State.Equals(FPGAStateMachine.States.CONFIGURING_TX_BUFFERS))
                             {
                                 byte[] buff = new byte[2];
-                                buff[0] = 18;
+                                buff[0] = EnteringForm.FPGA_JOIN;
                                 buff[1] = Convert.ToByte(index);
 
                                 if (parentForm.clientTCP != null)
@@ -612,7 +610,7 @@ namespace FlexrRayAnalyzer
                             if (stateMachines[index].State.Equals(FPGAStateMachine.States.ACTIVE))
                             {
                                 byte[] buff = new byte[2];
-                                buff[0] = 19; 
+                                buff[0] = EnteringForm.FPGA_HALT; 
                                 buff[1] = Convert.ToByte(index);
 
                                 if (parentForm.clientTCP != null)
