@@ -46,7 +46,7 @@ static class BoardStandIn
     const byte LOAD_FPGA_DESIGN_FROM_FLASH = 25;
     const byte SEND_FPGA_DESIGN_DATA = 26;
 
-    const int MaxDesignPacket = 256;        // EnteringForm.9.cs splits the design into 256-byte packets
+    const int MaxDesignPacket = 256;        // EnteringForm.ConfigFileAndFpgaDesign.cs splits the design into 256-byte packets
     const string TaskList = "IdleTask|MonitoringTask|CommTask|";
 
     static int fpgaCount;
