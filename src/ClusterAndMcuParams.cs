@@ -130,7 +130,7 @@ namespace FlexrRayAnalyzer
             form.setAllowPassiveToActive(AllowPassiveToActive);
             form.setListenTimeout(ListenTimeOut);
             form.setCASRXLowMax(CASRxLowMax);
-            form.setWakeUpPatter(WakeupPattern);
+            form.setWakeUpPattern(WakeupPattern);
             form.setLatestTx(LatestTx);
             form.setMicroInitialOffsetA(MicroInitialOffsetA);
             form.setMicroInitialOffsetB(MicroInitialOffsetB);
@@ -199,7 +199,7 @@ namespace FlexrRayAnalyzer
             AllowPassiveToActive = form.getAllowPassiveToActive();
             ListenTimeOut = form.getListenTimeout();
             CASRxLowMax = form.getCASRXLowMax();
-            WakeupPattern = form.getWakeUpPatter();
+            WakeupPattern = form.getWakeUpPattern();
             LatestTx = form.getLatestTx();
             MicroInitialOffsetA = form.getMicroInitialOffsetA();
             MicroInitialOffsetB = form.getMicroInitialOffsetB();

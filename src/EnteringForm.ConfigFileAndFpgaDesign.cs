@@ -14,7 +14,7 @@ namespace FlexrRayAnalyzer
 {
     public partial class EnteringForm : Form
     {
-        public string getWakeUpPatter()
+        public string getWakeUpPattern()
         {
             return textBoxMCUWakeupPattern.Text;
         }

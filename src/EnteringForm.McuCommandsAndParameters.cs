@@ -892,7 +892,7 @@ namespace FlexrRayAnalyzer
         {
             textBoxMCUCASRxLowMax.Text = Text;
         }
-        public void setWakeUpPatter(string Text)
+        public void setWakeUpPattern(string Text)
         {
             textBoxMCUWakeupPattern.Text = Text;
         }
